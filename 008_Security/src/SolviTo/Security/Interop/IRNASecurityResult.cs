@@ -15,11 +15,16 @@ namespace SolviTo.Security.Interop
 	}
 
 	/// <summary>
-	/// Audit information handed by reference to IFTDirectorySecurity.AccessCheckEx.
+	/// Audit information handed by reference to IFTDirectorySecurity.AccessCheckEx, and part of
+	/// FTSecurityConfigInfo: the object the access is to.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Pack = 4)]
 	public struct FTSecurityAuditInfo
 	{
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrObjectName;
+		[MarshalAs(UnmanagedType.BStr)]
+		public string bstrObjectType;
 	}
 
 	/// <summary>
