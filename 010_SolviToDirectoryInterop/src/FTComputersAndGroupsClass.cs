@@ -25,41 +25,47 @@ namespace SolviTo.Directory.Interop
 		/// The DispIds 2 to 14 follow the ADs base interface; changing one breaks IDispatch callers
 		/// that bind by number.
 		/// </summary>
+		public virtual extern string Name {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(2)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Name();
+		get; }
 
+		public virtual extern string Class {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(3)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Class();
+		get; }
 
+		public virtual extern string GUID {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(4)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_GUID();
+		get; }
 
+		public virtual extern string ADsPath {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(5)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_ADsPath();
+		get; }
 
+		public virtual extern string Parent {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(6)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Parent();
+		get; }
 
+		public virtual extern string Schema {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[DispId(7)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public virtual extern string get_Schema();
+		get; }
 
 		/// <summary>
 		/// Loads the property cache from the directory store. Get reads that cache, so values
@@ -114,9 +120,10 @@ namespace SolviTo.Directory.Interop
 		/// No DispId here: this member belongs to the container interface, so late-bound callers
 		/// reach it through that interface's own dispatch table.
 		/// </summary>
+		public virtual extern int Count {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		public virtual extern int get_Count();
+		get; }
 
 		/// <summary>
 		/// The custom marshaler wraps the returned COM enumerator as a .NET IEnumerator, which lets
@@ -131,23 +138,25 @@ namespace SolviTo.Directory.Interop
 		/// Filter and Hints are VARIANTs, typically arrays of class names, that limit which
 		/// children the enumerator yields.
 		/// </summary>
+		public virtual extern object Filter {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		public virtual extern object get_Filter();
+		get;
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		public virtual extern void set_Filter([In] [MarshalAs(UnmanagedType.Struct)] object pVar);
+		[param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
+		public virtual extern object Hints {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		public virtual extern object get_Hints();
+		get;
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		public virtual extern void set_Hints([In] [MarshalAs(UnmanagedType.Struct)] object pvFilter);
+		[param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
@@ -168,9 +177,10 @@ namespace SolviTo.Directory.Interop
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		public virtual extern object MoveHere([In] [MarshalAs(UnmanagedType.BStr)] string SourceName, [In] [MarshalAs(UnmanagedType.BStr)] string NewName);
 
+		public virtual extern int PropertyCount {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
-		public virtual extern int get_PropertyCount();
+		get; }
 
 		/// <summary>
 		/// Next, Skip and Reset move one cursor over the property list that is shared by all

@@ -22,35 +22,41 @@ namespace SolviTo.Directory.Interop
 		/// Dispatch IDs 2 to 14 follow the directory object interface layout; renumbering breaks
 		/// late-bound callers.
 		/// </summary>
+		public extern virtual string Name {
 		[DispId(2)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Name();
+		get; }
 
+		public extern virtual string Class {
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Class();
+		get; }
 
+		public extern virtual string GUID {
 		[DispId(4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_GUID();
+		get; }
 
+		public extern virtual string ADsPath {
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_ADsPath();
+		get; }
 
+		public extern virtual string Parent {
 		[DispId(6)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Parent();
+		get; }
 
+		public extern virtual string Schema {
 		[DispId(7)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
-		public extern virtual string get_Schema();
+		get; }
 
 		/// <summary>
 		/// Loads properties from the store into the local cache, replacing cached values.
@@ -97,8 +103,9 @@ namespace SolviTo.Directory.Interop
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public extern virtual void GetInfoEx([In][MarshalAs(UnmanagedType.Struct)] object vProperties, [In] int lnReserved);
 
+		public extern virtual int Count {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual int get_Count();
+		get; }
 
 		/// <summary>
 		/// The custom marshaler turns the native enumerator into an IEnumerator, so foreach works
@@ -113,19 +120,21 @@ namespace SolviTo.Directory.Interop
 		/// Filter and Hints are passed as variants, usually arrays of class names that limit
 		/// enumeration.
 		/// </summary>
+		public extern virtual object Filter {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		public extern virtual object get_Filter();
+		get;
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Filter([In][MarshalAs(UnmanagedType.Struct)] object pVar);
+		[param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
+		public extern virtual object Hints {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		public extern virtual object get_Hints();
+		get;
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual void set_Hints([In][MarshalAs(UnmanagedType.Struct)] object pvFilter);
+		[param: In, MarshalAs(UnmanagedType.Struct)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
@@ -149,8 +158,9 @@ namespace SolviTo.Directory.Interop
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		public extern virtual object MoveHere([In][MarshalAs(UnmanagedType.BStr)] string SourceName, [In][MarshalAs(UnmanagedType.BStr)] string NewName);
 
+		public extern virtual int PropertyCount {
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public extern virtual int get_PropertyCount();
+		get; }
 
 		/// <summary>
 		/// Next, Skip and Reset share one cursor over the cached property list, so interleaved

@@ -17,44 +17,50 @@ namespace SolviTo.Directory.Interop;
 public class FTStorageGroupClass : SolviTo.ActiveDS.Interop.IADs, FTStorageGroup, IRnaNamespaceEvents_Event, IFTDGroup, IFTDGroupManagement, SolviTo.ActiveDS.Interop.IADsPropertyList, ISupportErrorInfo, IProvideClassInfo2, IMarshal
 {
     /// <summary>
-    /// Properties are exposed as get_ methods marked SpecialName so they bind as property getters
-    /// of the implemented interfaces. Renaming them breaks that binding.
+    /// These properties implement the IADs properties of the same name. Renaming them breaks that
+    /// binding.
     /// </summary>
+    public virtual extern string Name {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [DispId(2)]
     [SpecialName]
-    public virtual extern string get_Name();
+    get; }
 
+    public virtual extern string Class {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(3)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [SpecialName]
-    public virtual extern string get_Class();
+    get; }
 
+    public virtual extern string GUID {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(4)]
     [SpecialName]
     [return: MarshalAs(UnmanagedType.BStr)]
-    public virtual extern string get_GUID();
+    get; }
 
+    public virtual extern string ADsPath {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(5)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [SpecialName]
-    public virtual extern string get_ADsPath();
+    get; }
 
+    public virtual extern string Parent {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [DispId(6)]
     [SpecialName]
-    public virtual extern string get_Parent();
+    get; }
 
+    public virtual extern string Schema {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(7)]
     [return: MarshalAs(UnmanagedType.BStr)]
     [SpecialName]
-    public virtual extern string get_Schema();
+    get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(8)]
@@ -141,9 +147,10 @@ public class FTStorageGroupClass : SolviTo.ActiveDS.Interop.IADs, FTStorageGroup
     /// The Next, Skip and Reset calls below work on the native property-list cursor. Calls made
     /// from several places share that one position.
     /// </summary>
+    public virtual extern int PropertyCount {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [SpecialName]
-    public virtual extern int get_PropertyCount();
+    get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Struct)]

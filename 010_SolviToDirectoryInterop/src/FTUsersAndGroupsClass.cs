@@ -23,41 +23,47 @@ namespace SolviTo.Directory.Interop
         /// (InternalCall on a ComImport class), so the signatures and marshaling attributes must
         /// stay exactly as the type library declares them, or calls will corrupt arguments or fail.
         /// </summary>
+        public virtual extern string Name {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        get; }
         
+        public virtual extern string Class {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Class();
+        get; }
         
+        public virtual extern string GUID {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_GUID();
+        get; }
         
+        public virtual extern string ADsPath {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ADsPath();
+        get; }
         
+        public virtual extern string Parent {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Parent();
+        get; }
         
+        public virtual extern string Schema {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Schema();
+        get; }
         
         /// <summary>
         /// Reloads this object's property cache from the directory, discarding any Put changes that
@@ -114,9 +120,10 @@ namespace SolviTo.Directory.Interop
         /// position in the interface vtable; reordering these declarations would change which
         /// native method gets called.
         /// </summary>
+        public virtual extern int Count {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern int get_Count();
+        get; }
         
         /// <summary>
         /// The custom marshaler turns the native IEnumVARIANT into a managed IEnumerator, so a
@@ -129,23 +136,25 @@ namespace SolviTo.Directory.Interop
             "stomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         
+        public virtual extern object Filter {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Filter();
+        get;
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Struct)] object pVar);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
         
+        public virtual extern object Hints {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Hints();
+        get;
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern void set_Hints([In()] [MarshalAs(UnmanagedType.Struct)] object pvFilter);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
         
         /// <summary>
         /// ClassName narrows the match to that class of child; RelativeName is the child's name
@@ -178,9 +187,10 @@ namespace SolviTo.Directory.Interop
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object MoveHere([In()] [MarshalAs(UnmanagedType.BStr)] string SourceName, [In()] [MarshalAs(UnmanagedType.BStr)] string NewName);
         
+        public virtual extern int PropertyCount {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern int get_PropertyCount();
+        get; }
         
         /// <summary>
         /// Walks the property list by an internal cursor that Skip advances and Reset rewinds, so

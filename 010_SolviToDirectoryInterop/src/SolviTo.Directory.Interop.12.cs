@@ -20,24 +20,30 @@ namespace SolviTo.Directory.Interop
         /// object through the interface it implements. DispId values must match the type library,
         /// or late-bound callers will reach the wrong member.
         /// </summary>
+        public virtual extern string Name {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(2), SpecialName]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        get; }
+        public virtual extern string Class {
         [SpecialName, DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Class();
+        get; }
+        public virtual extern string GUID {
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_GUID();
+        get; }
+        public virtual extern string ADsPath {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ADsPath();
+        get; }
+        public virtual extern string Parent {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Parent();
+        get; }
+        public virtual extern string Schema {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName, DispId(7)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Schema();
+        get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(8)]
         public virtual extern void GetInfo();
         /// <summary>
@@ -70,8 +76,9 @@ namespace SolviTo.Directory.Interop
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(14)]
         public virtual extern void GetInfoEx([In, MarshalAs(UnmanagedType.Struct)] object vProperties, [In] int lnReserved);
+        public virtual extern int Count {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern int get_Count();
+        get; }
         /// <summary>
         /// Same enumerator conversion as the entries class. TypeLibFunc value 1 marks the member as
         /// restricted in the type library, so scripting clients do not list it, though .NET callers
@@ -80,16 +87,18 @@ namespace SolviTo.Directory.Interop
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), TypeLibFunc((short)1)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
+        public virtual extern object Filter {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Filter();
+        get;
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName]
-        public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.Struct)] object pVar);
+        [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        public virtual extern object Hints {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Hints();
+        get;
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName]
-        public virtual extern void set_Hints([In, MarshalAs(UnmanagedType.Struct)] object pvFilter);
+        [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetObject([In, MarshalAs(UnmanagedType.BStr)] string ClassName, [In, MarshalAs(UnmanagedType.BStr)] string RelativeName);

@@ -20,24 +20,30 @@ namespace SolviTo.Directory.Interop
         /// these numbers, so renumbering a member breaks them even when the managed name stays the
         /// same.
         /// </summary>
+        public virtual extern string Name {
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern string get_Name();
+        get; }
+        public virtual extern string Class {
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern string get_Class();
+        get; }
+        public virtual extern string GUID {
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(4), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_GUID();
+        get; }
+        public virtual extern string ADsPath {
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5), SpecialName]
-        public virtual extern string get_ADsPath();
+        get; }
+        public virtual extern string Parent {
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_Parent();
+        get; }
+        public virtual extern string Schema {
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName, DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern string get_Schema();
+        get; }
         [DispId(8), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetInfo();
         [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -67,8 +73,9 @@ namespace SolviTo.Directory.Interop
         /// </summary>
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetInfoEx([In, MarshalAs(UnmanagedType.Struct)] object vProperties, [In] int lnReserved);
+        public virtual extern int Count {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int get_Count();
+        get; }
         /// <summary>
         /// The custom marshaler wraps the returned COM IEnumVARIANT as an IEnumerator, which is
         /// what lets foreach work over the container. TypeLibFunc 1 marks the member as restricted,
@@ -77,20 +84,22 @@ namespace SolviTo.Directory.Interop
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
+        public virtual extern object Filter {
         [return: MarshalAs(UnmanagedType.Struct)]
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern object get_Filter();
+        get;
         /// <summary>
         /// SpecialName together with the get_ and set_ prefixes makes these pairs show up as the
         /// Filter and Hints properties of the container interface.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern void set_Filter([MarshalAs(UnmanagedType.Struct), In] object pVar);
+        [param: MarshalAs(UnmanagedType.Struct), In] set; }
+        public virtual extern object Hints {
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern object get_Hints();
+        get;
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        public virtual extern void set_Hints([MarshalAs(UnmanagedType.Struct), In] object pvFilter);
+        [param: MarshalAs(UnmanagedType.Struct), In] set; }
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern object GetObject([MarshalAs(UnmanagedType.BStr), In] string ClassName, [MarshalAs(UnmanagedType.BStr), In] string RelativeName);
@@ -105,8 +114,9 @@ namespace SolviTo.Directory.Interop
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern object MoveHere([In, MarshalAs(UnmanagedType.BStr)] string SourceName, [MarshalAs(UnmanagedType.BStr), In] string NewName);
+        public virtual extern int PropertyCount {
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern int get_PropertyCount();
+        get; }
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern object Next();

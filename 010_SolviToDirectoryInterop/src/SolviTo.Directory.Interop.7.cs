@@ -21,41 +21,47 @@ namespace SolviTo.Directory.Interop {
         /// marshaling and DispId must match the registered interface exactly; a mismatch fails at
         /// call time, not at compile time.
         /// </summary>
+        public virtual extern string Name {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Name();
+        get; }
         
+        public virtual extern string Class {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Class();
+        get; }
         
+        public virtual extern string GUID {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_GUID();
+        get; }
         
+        public virtual extern string ADsPath {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_ADsPath();
+        get; }
         
+        public virtual extern string Parent {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Parent();
+        get; }
         
+        public virtual extern string Schema {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Schema();
+        get; }
         
         /// <summary>
         /// GetInfo reloads the property cache from the directory, so unsaved Put and PutEx changes
@@ -106,9 +112,10 @@ namespace SolviTo.Directory.Interop {
         [DispId(14)]
         public virtual extern void GetInfoEx([In()] [MarshalAs(UnmanagedType.Struct)] object vProperties, [In()] int lnReserved);
         
+        public virtual extern int Count {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern int get_Count();
+        get; }
         
         /// <summary>
         /// The enumerator marshaler wraps the native IEnumVARIANT, so foreach over this container
@@ -126,23 +133,25 @@ namespace SolviTo.Directory.Interop {
         /// Filter and Hints are VARIANTs, normally arrays of class names, and Filter limits which
         /// children GetEnumerator returns.
         /// </summary>
+        public virtual extern object Filter {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Filter();
+        get;
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Struct)] object pVar);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
         
+        public virtual extern object Hints {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Hints();
+        get;
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern void set_Hints([In()] [MarshalAs(UnmanagedType.Struct)] object pvFilter);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
         
         /// <summary>
         /// GetObject, Create, CopyHere and MoveHere return IDispatch, so the result has to be cast
@@ -171,9 +180,10 @@ namespace SolviTo.Directory.Interop {
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object MoveHere([In()] [MarshalAs(UnmanagedType.BStr)] string SourceName, [In()] [MarshalAs(UnmanagedType.BStr)] string NewName);
         
+        public virtual extern int PropertyCount {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern int get_PropertyCount();
+        get; }
         
         /// <summary>
         /// Next, Skip and Reset share one cursor over the property list, so interleaved callers
@@ -280,41 +290,47 @@ namespace SolviTo.Directory.Interop {
         /// it has no Count, enumeration, Filter, Hints or child-object calls; each shared member
         /// must keep the same signature and DispId as there.
         /// </summary>
+        public virtual extern string Name {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Name();
+        get; }
         
+        public virtual extern string Class {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Class();
+        get; }
         
+        public virtual extern string GUID {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_GUID();
+        get; }
         
+        public virtual extern string ADsPath {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_ADsPath();
+        get; }
         
+        public virtual extern string Parent {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Parent();
+        get; }
         
+        public virtual extern string Schema {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [SpecialName()]
-        public virtual extern string get_Schema();
+        get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
@@ -349,9 +365,10 @@ namespace SolviTo.Directory.Interop {
         /// <summary>
         /// The property-list members share one cursor per object, the same as on FTTopologyClass.
         /// </summary>
+        public virtual extern int PropertyCount {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
-        public virtual extern int get_PropertyCount();
+        get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]

@@ -15,44 +15,49 @@ namespace SolviTo.Directory.Interop
 		/// <summary>
 		/// The dispatch ids 2 to 14 on the members that follow must match the ids the native type
 		/// library gives. Late-bound callers look members up by these numbers, so renumbering one
-		/// sends calls to the wrong member. SpecialName with the get_ prefix marks this as a
-		/// property getter.
+		/// sends calls to the wrong member.
 		/// </summary>
+		public virtual extern string Name {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(2)]
-		public virtual extern string get_Name();
+		get; }
 
+		public virtual extern string Class {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(3)]
-		public virtual extern string get_Class();
+		get; }
 
+		public virtual extern string GUID {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(4)]
-		public virtual extern string get_GUID();
+		get; }
 
+		public virtual extern string ADsPath {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(5)]
-		public virtual extern string get_ADsPath();
+		get; }
 
+		public virtual extern string Parent {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(6)]
-		public virtual extern string get_Parent();
+		get; }
 
+		public virtual extern string Schema {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(7)]
-		public virtual extern string get_Schema();
+		get; }
 
 		/// <summary>
 		/// Under the IADs contract, this reloads the local property cache from the directory and
@@ -117,9 +122,10 @@ namespace SolviTo.Directory.Interop
 		/// Counts the entries in the local property cache, not in the directory. The count can be
 		/// zero until GetInfo or GetInfoEx has filled the cache.
 		/// </summary>
+		public virtual extern int PropertyCount {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual extern int get_PropertyCount();
+		get; }
 
 		/// <summary>
 		/// Next, Skip and Reset share one cursor over the cache held by the native object.
@@ -246,41 +252,47 @@ namespace SolviTo.Directory.Interop
 		/// The dispatch ids 2 to 14 repeat those on the user class and must keep matching the
 		/// native type library.
 		/// </summary>
+		public virtual extern string Name {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(2)]
-		public virtual extern string get_Name();
+		get; }
 
+		public virtual extern string Class {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(3)]
-		public virtual extern string get_Class();
+		get; }
 
+		public virtual extern string GUID {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(4)]
-		public virtual extern string get_GUID();
+		get; }
 
+		public virtual extern string ADsPath {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(5)]
-		public virtual extern string get_ADsPath();
+		get; }
 
+		public virtual extern string Parent {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(6)]
-		public virtual extern string get_Parent();
+		get; }
 
+		public virtual extern string Schema {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		[global::System.Runtime.InteropServices.DispId(7)]
-		public virtual extern string get_Schema();
+		get; }
 
 		/// <summary>
 		/// Reloads the property cache and discards any uncommitted Put or PutEx changes.
@@ -326,9 +338,10 @@ namespace SolviTo.Directory.Interop
 		/// <summary>
 		/// Counts cached entries only, which may be zero before the cache is loaded.
 		/// </summary>
+		public virtual extern int PropertyCount {
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public virtual extern int get_PropertyCount();
+		get; }
 
 		/// <summary>
 		/// Next, Skip and Reset share one cursor per instance.
