@@ -924,10 +924,45 @@ namespace SolviTo.Directory.Interop
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            ReleaseSinks();
             // Keeps the runtime from finalizing this object again once Dispose has called
-            // Finalize.
+            // ReleaseSinks, which the finalizer runs too.
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        ///    Event provider finalizer. A finalizer must not throw, so a failing Unadvise is dropped.
+        /// </summary>
+        ~IRnaNamespaceEvents_EventProvider()
+        {
+            try
+            {
+                ReleaseSinks();
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        ///    Unadvises every sink still advised and releases the connection point, as the remove_
+        ///    of the last handler does. The next add_ then runs Init again.
+        /// </summary>
+        private void ReleaseSinks()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IRnaNamespaceEvents_SinkHelper EvSink in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(EvSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
         }
     }
 }

@@ -2,6 +2,8 @@ namespace SolviTo.Directory.Interop {
     using System;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
+    // RNADIR_ANCESTOR is the typedef name (ComAliasName) of the IRnaDirectoryEntry enum.
+    using RNADIR_ANCESTOR = SolviTo.Directory.Interop.__MIDL_IRnaDirectoryEntry_0001;
     
     
     /// <summary>

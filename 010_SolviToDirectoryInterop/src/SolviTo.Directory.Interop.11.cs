@@ -1,8 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using SolviTo.ActiveDS.Interop;
 using SolviTo.Security.Interop;
+// RNADIR_ANCESTOR is the typedef name (ComAliasName) of the IRnaDirectoryEntry enum.
+using RNADIR_ANCESTOR = SolviTo.Directory.Interop.__MIDL_IRnaDirectoryEntry_0001;
 
 namespace SolviTo.Directory.Interop
 {

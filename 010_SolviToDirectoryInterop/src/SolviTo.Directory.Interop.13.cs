@@ -17,35 +17,41 @@ namespace SolviTo.Directory.Interop
     [ComSourceInterfaces("SolviTo.Directory.Interop.IRnaNamespaceEvents, SolviTo.Directory.Interop, Version=2.30.0.23, Culture=neutral, PublicKeyToken=55624f8ac7c20aa6\0\0")]
     public class RnaProjectClass : IADs, RnaProject, IRnaNamespaceEvents_Event, IRnaDistributedProject, IRnaArea, IADsContainer, IADsPropertyList, ISupportErrorInfo, IProvideClassInfo2, IMarshal
     {
+        public virtual extern string Name {
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Name();
+        get; }
 
+        public virtual extern string Class {
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Class();
+        get; }
 
+        public virtual extern string GUID {
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_GUID();
+        get; }
 
+        public virtual extern string ADsPath {
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_ADsPath();
+        get; }
 
+        public virtual extern string Parent {
         [DispId(6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Parent();
+        get; }
 
+        public virtual extern string Schema {
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        public virtual extern string get_Schema();
+        get; }
 
         [DispId(8)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -89,8 +95,9 @@ namespace SolviTo.Directory.Interop
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetInfoEx([In()] [MarshalAs(UnmanagedType.Struct)] object vProperties, [In()] int lnReserved);
 
+        public virtual extern int Count {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Count();
+        get; }
 
         /// <summary>
         /// TypeLibFunc 1 marks the member as restricted. The custom marshaler turns the COM
@@ -102,19 +109,21 @@ namespace SolviTo.Directory.Interop
             "omMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
 
+        public virtual extern object Filter {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Filter();
+        get;
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Filter([In()] [MarshalAs(UnmanagedType.Struct)] object pVar);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
 
+        public virtual extern object Hints {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object get_Hints();
+        get;
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Hints([In()] [MarshalAs(UnmanagedType.Struct)] object pvFilter);
+        [param: In(), MarshalAs(UnmanagedType.Struct)] set; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -135,8 +144,9 @@ namespace SolviTo.Directory.Interop
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object MoveHere([In()] [MarshalAs(UnmanagedType.BStr)] string SourceName, [In()] [MarshalAs(UnmanagedType.BStr)] string NewName);
 
+        public virtual extern int PropertyCount {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_PropertyCount();
+        get; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -346,6 +356,11 @@ namespace SolviTo.Directory.Interop
         BackupRestoreArchiveType_EnvironmentOnly = 1,
         BackupRestoreArchiveType_ApplicationAndEnvironment = 2,
         BackupRestoreArchiveType_DirectoryServer = 3,
+        /// <summary>
+        /// The name the configuration library backs up a whole scope under: the scope's
+        /// applications together with its environment.
+        /// </summary>
+        RNA_BACKUP_SCOPE = BackupRestoreArchiveType_ApplicationAndEnvironment,
     }
 
     public enum tagLinkDependency

@@ -222,6 +222,7 @@ namespace SolviTo.Directory.Interop
         /// </summary>
         [DispId(0x60020008), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetChildNodeAttributeValue([In, MarshalAs(UnmanagedType.BStr)] string bstrQuery, [MarshalAs(UnmanagedType.BStr), In] string bstrAttributeName, [MarshalAs(UnmanagedType.BStr)] out string pbstrAttrValue);
+        public virtual extern object _NewEnumFTDProperties { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     /// <summary>

@@ -190,6 +190,11 @@ namespace SolviTo.Directory.Interop
         [DispId(1610743816)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetChildNodeAttributeValue([In, MarshalAs(UnmanagedType.BStr)] string bstrQuery, [In, MarshalAs(UnmanagedType.BStr)] string bstrAttributeName, [MarshalAs(UnmanagedType.BStr)] out string pbstrAttrValue);
+
+        /// <summary>
+        /// A new enumerator (IEnumFTDProperties) over the class's properties, as an IUnknown.
+        /// </summary>
+        object _NewEnumFTDProperties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     [ComImport]
