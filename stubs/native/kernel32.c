@@ -4,8 +4,8 @@
  * (RNADiagnosticsService, in /debug mode). The kernel32 functions the other programs call in
  * their console-session check are not stood in for: those programs catch their failure.
  */
-#include <fcntl.h>
 #include "NativeEntry.h"
+#include <fcntl.h>
 
 /* LOCALE_INVARIANT: the answer when the machine's locale can't be had from managed code. */
 #define LOCALE_INVARIANT 0x007F
