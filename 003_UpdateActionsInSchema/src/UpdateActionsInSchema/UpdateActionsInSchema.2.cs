@@ -211,6 +211,8 @@ namespace UpdateActionsInSchema {
 
             // Get the path to the Common Files folder on this computer
             string strCommonFilesFolderPath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.CommonProgramFiles );
+            // Mono gives no Common Files folder: the local application data folder stands for it
+            if ( 0 == strCommonFilesFolderPath.Length ) strCommonFilesFolderPath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.LocalApplicationData );
 
             // Append the folder path for the logging folder to the folder path we obtained above
             System.Text.StringBuilder summaryMessage = new System.Text.StringBuilder( strCommonFilesFolderPath );
@@ -984,7 +986,7 @@ namespace UpdateActionsInSchema {
 
 
                     // Locate the last display string element & get it's parent node
-                    System.Xml.XmlNode displayStringsNode = rootSchemaElement.SelectSingleNode( "/FTDSchema/FTDActionList[@Name='" + actionToAdd.ProductName + "']/Actions/DisplayStrings/StringRef[@StringId='FTD" + actionToAdd.ProductName + "Actions:GroupDN']" );
+                    System.Xml.XmlNode displayStringsNode = rootSchemaElement.SelectSingleNode( "/FTDSchema/FTDActionList[@Name='" + actionToAdd.ProductName + "']/Actions/DisplayStrings/StringRef[@StringId='FTD" + StripSpaces( actionToAdd.ProductName ) + "Actions:GroupDN']" );
                     displayStringsNode = displayStringsNode.ParentNode;
 
                     // Add the new action
@@ -1416,12 +1418,12 @@ namespace UpdateActionsInSchema {
                     return false;
                 }
 
-                actionDataFileReader = new System.Xml.XmlTextReader( m_actionsXMLFile );
-                // Both readers have their resolver cleared, so the input file cannot pull in
+                actionDataFileReader = new System.Xml.XmlTextReader( m_actionsXMLFile, System.IO.File.OpenRead( m_actionsXMLFile ) );
+                // Both readers get a resolver that fetches nothing (with none Mono skips validation), so the input file cannot pull in
                 // external resources during parsing or validation.
-                actionDataFileReader.XmlResolver = null;
+                actionDataFileReader.XmlResolver = new System.Xml.Resolvers.XmlPreloadedResolver( System.Xml.Resolvers.XmlKnownDtds.None );
                 actionDataFileValidatingReader = new System.Xml.XmlValidatingReader( actionDataFileReader );
-                actionDataFileValidatingReader.XmlResolver = null;
+                actionDataFileValidatingReader.XmlResolver = new System.Xml.Resolvers.XmlPreloadedResolver( System.Xml.Resolvers.XmlKnownDtds.None );
                 actionDataFileValidatingReader.ValidationType = System.Xml.ValidationType.Schema;
                 actionDataFileValidatingReader.Schemas.Add( sourceFileSchemas );
 
