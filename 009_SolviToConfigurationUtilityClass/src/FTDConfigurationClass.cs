@@ -29,13 +29,14 @@ using IPropertyBag = SolviTo.Security.Interop.IPropertyBag;
 using IErrorLog = SolviTo.Security.Interop.IErrorLog;
 
 using FTTraceHelper;
-using CommandLineId = DirConfigUtilityUI.CommandLineId;
 using ConfigurationResClass = DirConfigUtilityUI.ConfigurationResClass;
 
 using DirConfigUtilityUI;
 
 namespace SolviTo.Configuration.Utility.ClassLib
 {
+	using Directory = System.IO.Directory;	// System.IO, not the namespace SolviTo.Directory
+
 	/// <summary>
 	/// Summary description for FTDConfigurationClass.
 	/// </summary>
@@ -828,7 +829,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// The backup folder is "Backups\" under the directory's base folder from the
 				// registry. If that value is not set, it falls back to "Rockwell\RNAServer" under
 				// the common application data folder.
-				RegistryKey		oRNARegKey		= Registry.LocalMachine.OpenSubKey("Software\\WelraRix\\RNA\\Directory"); 
+				RegistryKey		oRNARegKey		= Registry.LocalMachine.OpenSubKey(FTDConstants.RNA_DIRECTORY_BASE_REGISTRY_LOCATION); 
 				if(null != oRNARegKey)
 				{
 					object regVal				= oRNARegKey.GetValue ("Base Directory");
@@ -1725,7 +1726,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 							bFTDAdminGrouFound = true;
 							break;
 						}
-						pTemp = (IntPtr)((int)pTemp + Marshal.SizeOf(oParsedAccountInfo[i]));
+						pTemp = (IntPtr)((long)pTemp + Marshal.SizeOf(oParsedAccountInfo[i]));
 					}
 					if (false == bFTDAdminGrouFound)
 						throw new FTDConfigurationException(FtdConfigurationErrors.enUserNotInAdminGroup, m_oUserInfo.UserName);
@@ -2581,7 +2582,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				
 				Marshal.Release(pUnk);
-				Marshal.ReleaseComObject(iRnaSecurityDescriptor);
+				if (Marshal.IsComObject(iRnaSecurityDescriptor)) Marshal.ReleaseComObject(iRnaSecurityDescriptor);
 				if(null != oDirectoryEntry)
 					oDirectoryEntry.Dispose();
 				oiADs													= null;
@@ -3073,7 +3074,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if (pUnk != IntPtr.Zero)
 					Marshal.Release(pUnk);
 
-				if (null != (Object)iRnaSecurityDescriptor)
+				if (null != (Object)iRnaSecurityDescriptor && Marshal.IsComObject(iRnaSecurityDescriptor))
 					Marshal.ReleaseComObject(iRnaSecurityDescriptor);
 
 				if (null != oDirectoryEntry)
@@ -3318,7 +3319,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					// SetInfo succeeds or not.
 					if (IntPtr.Zero != pUnk) 
 						Marshal.Release(pUnk);
-					Marshal.ReleaseComObject(oiRnaSecurityDescriptor);
+					if (Marshal.IsComObject(oiRnaSecurityDescriptor)) Marshal.ReleaseComObject(oiRnaSecurityDescriptor);
 					if(null != oDirectoryEntry)
 						oDirectoryEntry.Dispose();
 				}
@@ -3380,7 +3381,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				string strPath										= System.Reflection.Assembly.GetExecutingAssembly().Location;
 				// The data path is the folder of this assembly without a trailing separator. For
 				// example, "C:\App\x.dll" gives "C:\App".
-				int nPosition										= strPath.LastIndexOf("\\");
+				int nPosition										= strPath.LastIndexOf(Path.DirectorySeparatorChar);
 				Object oVarDataPath									= strPath.Substring(0, nPosition);
 				oiPropertyBag.Write("DataPath", ref oVarDataPath);
 
