@@ -24,11 +24,12 @@ namespace ServerStandIns
 		/// <summary>HKLM: MSXML 4's class (004, 009).</summary>
 		public const string MSXML4_CLASS_KEY = "SOFTWARE\\Classes\\CLSID\\{88d969c1-f192-11d4-a65f-0040963251e5}";
 
-		/// <summary>HKLM: the directory server's Version, Base Directory and Server Computer (003).</summary>
+		/// <summary>
+		/// HKLM: the directory server's Version, Base Directory and Server Computer (003); 009 reads
+		/// Base Directory here too, as RNA_DIRECTORY_BASE_REGISTRY_LOCATION ("RNA": Mono's registry,
+		/// like Windows', takes key names without regard to case).
+		/// </summary>
 		public const string DIRECTORY_KEY = "Software\\Fenlevio Software\\Rna\\Directory";
-
-		/// <summary>HKLM: the directory server's Base Directory, as the configuration library reads it (009).</summary>
-		public const string DIRECTORY_BACKUP_KEY = "Software\\WelraRix\\RNA\\Directory";
 
 		/// <summary>
 		/// The directory server's version: a major version above 1, whose schema takes the actions
@@ -55,7 +56,6 @@ namespace ServerStandIns
 			SetValue(Registry.LocalMachine, DIRECTORY_KEY, "Version", DIRECTORY_VERSION);
 			SetValue(Registry.LocalMachine, DIRECTORY_KEY, "Base Directory", strBaseDirectory);
 			SetValue(Registry.LocalMachine, DIRECTORY_KEY, "Server Computer", Environment.MachineName);
-			SetValue(Registry.LocalMachine, DIRECTORY_BACKUP_KEY, "Base Directory", strBaseDirectory);
 		}
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace ServerStandIns
 		public static void Uninstall()
 		{
 			Registry.ClassesRoot.DeleteSubKeyTree(ADSI_IADS_KEY, false);
-			foreach (string strKey in new string[] { MSXML3_CLASS_KEY, MSXML4_CLASS_KEY, DIRECTORY_KEY, DIRECTORY_BACKUP_KEY })
+			foreach (string strKey in new string[] { MSXML3_CLASS_KEY, MSXML4_CLASS_KEY, DIRECTORY_KEY })
 			{
 				Registry.LocalMachine.DeleteSubKeyTree(strKey, false);
 			}
