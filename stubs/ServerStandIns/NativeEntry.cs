@@ -44,7 +44,10 @@ namespace ServerStandIns
 		/// The security stand-in for the scope (by its CLSID), as
 		/// Marshal.GetComInterfaceForObject(oSecurity, typeof(IRNASecurity)).
 		/// </summary>
-		private static IntPtr CreateSecurity(string strScopeCLSID) { throw new NotImplementedException(); }
+		private static IntPtr CreateSecurity(string strScopeCLSID)
+		{
+			return Marshal.GetComInterfaceForObject(Security.SecurityServer.ForScope(strScopeCLSID), typeof(SolviTo.Security.Interop.IRNASecurity));
+		}
 
 		/// <summary>
 		/// The memory stream stand-in, as Marshal.GetComInterfaceForObject(oStream, typeof(UCOMIStream)).

@@ -47,16 +47,25 @@ namespace ServerStandIns
 		}
 
 		/// <summary>
-		/// The named section (Directory, Security) of the seed file.
+		/// The named section (Directory, Security) of the seed file; a section that file leaves out
+		/// comes from StandInData.xml beside this assembly, so a file may seed one stand-in alone.
 		/// </summary>
 		public static XmlElement LoadSection(string strSection)
 		{
 			XmlDocument oDocument = new XmlDocument();
 			oDocument.Load(Path);
 			XmlElement oSection = oDocument.DocumentElement[strSection];
+			if (null == oSection && Path != DefaultPath)
+				oDocument.Load(DefaultPath);
+			oSection = oDocument.DocumentElement[strSection];
 			if (null == oSection)
 				throw new InvalidDataException(String.Format("{0} has no {1} section.", Path, strSection));
 			return oSection;
+		}
+
+		private static string DefaultPath
+		{
+			get { return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(StandInData).Assembly.Location), "StandInData.xml"); }
 		}
 	}
 }
