@@ -48,7 +48,7 @@ namespace ServerStandIns
 		/// </summary>
 		public static void Install(string strBaseDirectory)
 		{
-			Directory.CreateDirectory(strBaseDirectory);
+			System.IO.Directory.CreateDirectory(strBaseDirectory);
 			SetValue(Registry.ClassesRoot, ADSI_IADS_KEY, "", "IADs");
 			SetValue(Registry.LocalMachine, MSXML3_CLASS_KEY + "\\VersionList", "3.0", "3.0");
 			Registry.LocalMachine.CreateSubKey(MSXML4_CLASS_KEY).Close();
