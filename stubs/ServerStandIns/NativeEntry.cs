@@ -49,7 +49,12 @@ namespace ServerStandIns
 		/// <summary>
 		/// The memory stream stand-in, as Marshal.GetComInterfaceForObject(oStream, typeof(UCOMIStream)).
 		/// </summary>
-		private static IntPtr CreateStream(IntPtr hGlobal, bool fDeleteOnRelease) { throw new NotImplementedException(); }
+		private static IntPtr CreateStream(IntPtr hGlobal, bool fDeleteOnRelease)
+		{
+			if (IntPtr.Zero != hGlobal)
+				throw new NotImplementedException();
+			return Marshal.GetComInterfaceForObject(new HGlobalStream(), typeof(UCOMIStream));
+		}
 
 		/// <summary>
 		/// Runs fnCreate: S_OK and the interface pointer, or the HRESULT of what it threw and none.

@@ -195,7 +195,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
             }
 
             return (string.Format("{0:d}\n{1:d}\n{2:d}\n{3}",
-                (int)enmStatus, nCurr, nLogIndex, dtEventLog.ToString()));
+                (int)enmStatus, nCurr, nLogIndex, dtEventLog.ToString("o")));
         }
 
         private int ConvertSessionInformation2Location(string strInformation, EventLogEntryCollection elc)
