@@ -10,7 +10,6 @@ namespace Program.Tests
 	/// UpdateActionsInSchema.exe /silent, run as the README runs it (MONO_IOMAP=all, after the
 	/// install step) on a copy of the example store of both scopes.
 	/// </summary>
-	[Collection("Registry")]
 	public class UpdateActionsInSchemaTests : IDisposable
 	{
 		static readonly string s_strOutput = Path.GetDirectoryName(typeof(UpdateActionsInSchemaTests).Assembly.Location);
