@@ -16,6 +16,13 @@ namespace Program.Tests
 		static readonly string[] s_astrScopes = { "Local", "Global" };
 		readonly string m_strDir = Path.Combine(Path.GetTempPath(), "uas-" + Guid.NewGuid().ToString("N"));
 
+		static UpdateActionsInSchemaTests()
+		{
+			// Keeps this process connected to the X server: Xvfb resets when its last client ends,
+			// and refuses clients for that moment, which the program's next start could meet.
+			new System.Windows.Forms.Control().Dispose();
+		}
+
 		public UpdateActionsInSchemaTests()
 		{
 			string strExamples = Path.Combine(s_strOutput, "UpdateActionsInSchema");
