@@ -49,24 +49,8 @@ namespace ServerStandIns.Directory
 				DirectoryNode oScope = m_listScopes.Find(o => String.Equals(o.Name, aNames[0], StringComparison.OrdinalIgnoreCase));
 				if (null == oScope)
 					throw NotFound(strADsPath);
-				DirectoryNode oNode = Find(oScope, aNames.Skip(1), strADsPath);
+				DirectoryNode oNode = FindAccountObject(oScope, aNames) ?? Find(oScope, aNames.Skip(1), strADsPath);
 				return (oNode == oScope) ? new DirectoryScope(oNode) : new DirectoryObject(oNode);
-			}
-		}
-
-		/// <summary>
-		/// Adds an object of that class and name below the object at strParentADsPath and binds
-		/// it: how the security server keeps its accounts' objects (by object ID, with their SID)
-		/// under a scope's $System/$UsersAndGroups, where the configuration library reads them.
-		/// </summary>
-		public static DirectoryObject CreateObject(string strParentADsPath, string strClass, string strName)
-		{
-			lock (m_oLock)
-			{
-				DirectoryNode oParent	= ((DirectoryObject)Bind(strParentADsPath)).m_oNode;
-				DirectoryNode oNode		= new DirectoryNode(strName, strClass, null, oParent);
-				oParent.Children.Add(oNode);
-				return new DirectoryObject(oNode);
 			}
 		}
 
@@ -97,6 +81,28 @@ namespace ServerStandIns.Directory
 					throw NotFound(strADsPath);
 			}
 			return oFrom;
+		}
+
+		/// <summary>
+		/// For $System/$UsersAndGroups/$Users/&lt;id&gt; or .../$UserGroups/&lt;id&gt;: the object of the
+		/// security server's account with that object ID, made on first use with the account's
+		/// SID (null for a product account); null for any other path.
+		/// </summary>
+		private static DirectoryNode FindAccountObject(DirectoryNode oScope, string[] aNames)
+		{
+			if (5 != aNames.Length || "$System" != aNames[1] || "$UsersAndGroups" != aNames[2] || ("$Users" != aNames[3] && "$UserGroups" != aNames[3]))
+				return null;
+			DirectoryNode oContainer = Find(oScope, aNames.Skip(1).Take(3), String.Join("/", aNames));
+			DirectoryNode oNode = oContainer.Child(aNames[4]);
+			if (null != oNode)
+				return oNode;
+			ServerStandIns.Security.Account oAccount = ServerStandIns.Security.SecurityServer.ForScope(oScope.ScopeCLSID).FindAccountByObjectID(aNames[4]);
+			if (null == oAccount)
+				return null;
+			oNode = new DirectoryNode(aNames[4], ("$Users" == aNames[3]) ? "FTUser" : "FTUserGroup", null, oContainer);
+			oNode.Properties["SID"] = oAccount.SID;
+			oContainer.Children.Add(oNode);
+			return oNode;
 		}
 
 		private static COMException NotFound(string strADsPath)
