@@ -129,7 +129,7 @@ namespace FTDPropertyGridControl
                 }
                 // The enumerator is released as soon as the loop finishes. It is not released when
                 // an exception escapes the loop.
-                Marshal.ReleaseComObject(oEnum);
+                if (Marshal.IsComObject(oEnum)) Marshal.ReleaseComObject(oEnum);
                 oEnum = null;
             }
             catch( COMException ce)
@@ -452,7 +452,7 @@ namespace FTDPropertyGridControl
                 }
                 if( oClassSchema != null)
                 {
-                    Marshal.ReleaseComObject( oClassSchema);
+                    if (Marshal.IsComObject(oClassSchema)) Marshal.ReleaseComObject( oClassSchema);
                     oClassSchema = null;
                 }
                 try
@@ -1199,10 +1199,9 @@ namespace FTDPropertyGridControl
                                                   Attribute[] attributes, string name, object currentValue) :
                     base(parent, schema, attributes, name, currentValue, null)
             {
-                string str = " ";
-                // The row is typed as string so that the grid shows the converter's text and not
-                // the COM object.
-                m_Type = str.GetType();
+                // The row is typed as object, so that a grid that checks a new value against the
+                // type (Mono's) takes the editor's safe array; the converter's text is shown.
+                m_Type = typeof(object);
                 m_OriginalValue = m_CurrentValue;
             }
             #endregion
@@ -1327,6 +1326,10 @@ namespace FTDPropertyGridControl
             ArrayList MatchingProperties = new ArrayList();
             bool match;
 
+            // After a failed constructor the list is null: no properties. (The .NET grid catches the
+            // exception of reading them; Mono's grid does not, and would end the host's program.)
+            if (PropertyDescriptors == null)
+                return new PropertyDescriptorCollection(null);
             foreach (WriteablePropertyDescriptor writeablePropertyDescriptor in PropertyDescriptors)
             {
                 match = true;

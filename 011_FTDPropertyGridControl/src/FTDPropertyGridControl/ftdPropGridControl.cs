@@ -187,7 +187,7 @@ namespace FTDPropertyGridControl
 
                 if (MySchema != null)
                 {
-                    Marshal.ReleaseComObject(MySchema);
+                    if (Marshal.IsComObject(MySchema)) Marshal.ReleaseComObject(MySchema);
                     MySchema = null;
                 }
 

@@ -121,7 +121,7 @@ namespace SecurityDescriptorEditor
                     obj = oIRNASecurity.CreateSecurityDescriptor();
                     if(oIRNASecurity != null)
                     {
-                        Marshal.ReleaseComObject(oIRNASecurity);
+                        if (Marshal.IsComObject(oIRNASecurity)) Marshal.ReleaseComObject(oIRNASecurity);
                         oIRNASecurity = null;			
                     }
                 }
@@ -162,19 +162,19 @@ namespace SecurityDescriptorEditor
                 {
                     // obj and oSecurityDescriptor point to the same COM object, so this releases
                     // it twice in sequence.
-                    Marshal.ReleaseComObject(obj);
+                    if (Marshal.IsComObject(obj)) Marshal.ReleaseComObject(obj);
                     obj = null;			
                 }
 
                 if(oSecurityDescriptor != null)
                 {
-                    Marshal.ReleaseComObject(oSecurityDescriptor);
+                    if (Marshal.IsComObject(oSecurityDescriptor)) Marshal.ReleaseComObject(oSecurityDescriptor);
                     oSecurityDescriptor = null;	
                 }
 
                 if(oScopeInternal != null)
                 {
-                    Marshal.ReleaseComObject(oScopeInternal);
+                    if (Marshal.IsComObject(oScopeInternal)) Marshal.ReleaseComObject(oScopeInternal);
                     oScopeInternal = null;	
                 }
 
