@@ -219,7 +219,7 @@ namespace FtdConfigurationWizard
                     DestroyOverviewControl();
 
                     m_nCurrentActiveItem = FtdConfigurationSteps.enSwitchToLocalForGlobal;
-                    ShowHelpControl(FtdConfigStepEnum.FTDCW_FTDLOCALMACHINE_STEP);
+                    ShowHelpControl(FtdConfigStepEnum.enSwitchToLocal);
 
                     Run.Enabled = true;
                     Run.Focus();
@@ -234,7 +234,7 @@ namespace FtdConfigurationWizard
                     DestroyOverviewControl();
 
                     FTDConfigErrors nConfigErr = RunNextStep(m_nCurrentActiveItem);
-                    if (FTDConfigErrors.enSuccess != nConfigErr) 
+                    if (FTDConfigErrors.enOK != nConfigErr) 
                     {
                         Run.Enabled = true;
                         m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
@@ -285,7 +285,7 @@ namespace FtdConfigurationWizard
 				{
 					FTDConfigErrors nConfigErr = SetOpenUpSecurity();
 
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled = true;
 						Run.Focus();
@@ -346,7 +346,7 @@ namespace FtdConfigurationWizard
 				{
 					FTDConfigErrors nConfigErr = SetOpenUpSecurity();
 
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						m_nErrorStatus	= FtdConfigErrorStatus.enRequestToTerminate;
 
@@ -447,7 +447,7 @@ namespace FtdConfigurationWizard
 				// current screen without a message.
 				FTDConfigErrors nConfigErr	= ChangeUserPassword();
 
-				if (nConfigErr != FTDConfigErrors.enSuccess)
+				if (nConfigErr != FTDConfigErrors.enOK)
 				{
 					return;
 				}
@@ -460,7 +460,7 @@ namespace FtdConfigurationWizard
 					// path as well, because the login handler returned early before reaching it.
 					nConfigErr = BuildNewAceToGrantAdministratorsAllGrants();
 
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled = true;
 						return;
@@ -472,7 +472,7 @@ namespace FtdConfigurationWizard
 					DestroyLoginControl();
 					DestroyChangePasswordControl();
 
-					ShowHelpControl(FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_STEP);
+					ShowHelpControl(FtdConfigStepEnum.enCreateComputer);
 					m_nCurrentActiveItem	= FtdConfigurationSteps.enCreateComputerAccountForGlobal;
 					Run.Enabled				= true;
 				}
@@ -480,7 +480,7 @@ namespace FtdConfigurationWizard
 				{
 					nConfigErr = BuildNewAceToGrantAdministratorsAllGrants();
 
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled = true;
 						return;
@@ -491,7 +491,7 @@ namespace FtdConfigurationWizard
 					DestroyLoginControl();
 					DestroyChangePasswordControl();
 
-					ShowHelpControl(FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_LOCAL_STEP);
+					ShowHelpControl(FtdConfigStepEnum.enCreateComputerForLocal);
 					m_nCurrentActiveItem	= FtdConfigurationSteps.enCreateComputerAccountForLocal;
 					Run.Enabled				= true;
 				}
@@ -534,10 +534,10 @@ namespace FtdConfigurationWizard
 					string strPassword	= m_oLoginStep.Password;
 			
 					FTDConfigErrors nConfigErr = VerifyCredentials(strName, strPassword);
-					if (FTDConfigErrors.enPasswordToBeChanged == nConfigErr) 
+					if (FTDConfigErrors.enPasswordExpired == nConfigErr) 
 					{	
-						DestroyLoginControl();				
 						ShowChangePasswordControl();
+						DestroyLoginControl();
 
 						Run.Enabled		= true;
 						SetFormFocus();
@@ -549,7 +549,7 @@ namespace FtdConfigurationWizard
 
 						return;
 					}
-					else if (FTDConfigErrors.enSuccess != nConfigErr) 
+					else if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -558,7 +558,7 @@ namespace FtdConfigurationWizard
 					Backup(true);
 								
 					nConfigErr			= BuildNewAceToGrantAdministratorsAllGrants();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -575,28 +575,28 @@ namespace FtdConfigurationWizard
 					string strPassword	= m_oLoginStep.Password;
 									
 					FTDConfigErrors nConfigErr		= AddFtdUserAccount(strName, strPassword);
-					if (FTDConfigErrors.enSuccess != nConfigErr) 
+					if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= AddUserToAdminGroup();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= CreateAnonymousLogonServiceAccount();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= BuildNewAceToGrantAdministratorsAllGrants();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -605,7 +605,7 @@ namespace FtdConfigurationWizard
 			
 				DestroyLoginControl();
 
-				ShowHelpControl(FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_STEP);
+				ShowHelpControl(FtdConfigStepEnum.enCreateComputer);
 				m_nCurrentActiveItem	= FtdConfigurationSteps.enCreateComputerAccountForGlobal;
 				Run.Enabled				= true;
 			}
@@ -619,10 +619,10 @@ namespace FtdConfigurationWizard
 					string strPassword	= m_oLoginStep.Password;
 			
 					FTDConfigErrors nConfigErr = VerifyCredentials(strName, strPassword);
-					if (FTDConfigErrors.enPasswordToBeChanged == nConfigErr) 
+					if (FTDConfigErrors.enPasswordExpired == nConfigErr) 
 					{	
-						DestroyLoginControl();				
 						ShowChangePasswordControl();
+						DestroyLoginControl();
 						Run.Enabled		= true;
 						SetFormFocus();
 
@@ -630,7 +630,7 @@ namespace FtdConfigurationWizard
 
 						return;
 					}
-					else if (FTDConfigErrors.enSuccess != nConfigErr) 
+					else if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -639,7 +639,7 @@ namespace FtdConfigurationWizard
 					Backup(false);
 
 					nConfigErr			= BuildNewAceToGrantAdministratorsAllGrants();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -652,28 +652,28 @@ namespace FtdConfigurationWizard
 					string strPassword	= m_oLoginStep.Password;
 				
 					FTDConfigErrors nConfigErr		= AddFtdUserAccount(strName, strPassword);
-					if (FTDConfigErrors.enSuccess != nConfigErr) 
+					if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= AddUserToAdminGroup();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= CreateAnonymousLogonServiceAccount();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
 					}
 
 					nConfigErr			= BuildNewAceToGrantAdministratorsAllGrants();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						Run.Enabled		= true;
 						return;
@@ -682,7 +682,7 @@ namespace FtdConfigurationWizard
 			
 				DestroyLoginControl();
 
-				ShowHelpControl(FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_LOCAL_STEP);
+				ShowHelpControl(FtdConfigStepEnum.enCreateComputerForLocal);
 				m_nCurrentActiveItem	= FtdConfigurationSteps.enCreateComputerAccountForLocal;
 				Run.Enabled				= true;
 			}
@@ -796,7 +796,7 @@ namespace FtdConfigurationWizard
 						Run.Enabled = false;
 						FTDConfigErrors nConfigErr = RunNextStep(FtdConfigurationSteps.enSwitchToLocalForGlobal);
                     
-						if (FTDConfigErrors.enSuccess != nConfigErr) 
+						if (FTDConfigErrors.enOK != nConfigErr) 
 						{                        
 							m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
 							Run.Enabled = true;
@@ -817,7 +817,7 @@ namespace FtdConfigurationWizard
 						Run.Enabled = false;
 						nConfigErr = RunNextStep(m_nCurrentActiveItem);
 						
-						if (FTDConfigErrors.enSuccess != nConfigErr) 
+						if (FTDConfigErrors.enOK != nConfigErr) 
 						{
 							Run.Enabled = true;		
 							m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
@@ -852,14 +852,14 @@ namespace FtdConfigurationWizard
 						Run.Enabled = false;
 						FTDConfigErrors nConfigErr = RunNextStep(m_nCurrentActiveItem);
                     
-						if (FTDConfigErrors.enSuccess != nConfigErr) 
+						if (FTDConfigErrors.enOK != nConfigErr) 
 						{    
 							SetFormFocus();	
-                            // enPasswordToBeChanged comes from RunNextStep when the
+                            // enPasswordExpired comes from RunNextStep when the
                             // change-password screen is active. The wizard stays on the login step
                             // with Run enabled, so the user can finish the change, instead of
                             // going to the summary.
-                            if (FTDConfigErrors.enPasswordToBeChanged == nConfigErr)
+                            if (FTDConfigErrors.enPasswordExpired == nConfigErr)
 							{
 								//password is expired
 								Run.Enabled = true;
@@ -920,11 +920,11 @@ namespace FtdConfigurationWizard
 						if (FtdConfigurationSteps.enSwitchToOriginalForGlobal == m_nCurrentActiveItem) 
 						{
 							// A default policy is created only when the scope is not a new
-							// install. A new install returns enNewInstall here, which makes the
+							// install. A new install returns enTRUE here, which makes the
 							// flag false.
-							bool bCreateDefaultPolicy = !(FTDConfigErrors.enNewInstall == IsSecurityOpenedUp());
+							bool bCreateDefaultPolicy = !(FTDConfigErrors.enTRUE == IsSecurityOpenedUp());
 							FTDConfigErrors nConfigErr = m_iSettings.InstallPolicy(bCreateDefaultPolicy);
-							if (FTDConfigErrors.enSuccess != nConfigErr) 
+							if (FTDConfigErrors.enOK != nConfigErr) 
 							{	
 								Run.Enabled			= true;
 								Run.Focus();
@@ -946,7 +946,7 @@ namespace FtdConfigurationWizard
 							Run.Enabled = false;
 							nConfigErr = RunNextStep(m_nCurrentActiveItem);
 
-							if (FTDConfigErrors.enSuccess != nConfigErr) 
+							if (FTDConfigErrors.enOK != nConfigErr) 
 							{
 								Run.Enabled = true;						
 								m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
@@ -975,7 +975,7 @@ namespace FtdConfigurationWizard
 							{
 								FTDConfigErrors nErr = FtdSecurityInitForLocal();
 								
-								if (FTDConfigErrors.enSuccess != nErr) 
+								if (FTDConfigErrors.enOK != nErr) 
 								{
 									Run.Enabled = true;
                                     this.Cursor = Cursors.Default;
@@ -991,7 +991,7 @@ namespace FtdConfigurationWizard
 								Run.Enabled = false;
 								nConfigErr = RunNextStep(m_nCurrentActiveItem);
 						
-								if (FTDConfigErrors.enSuccess != nConfigErr) 
+								if (FTDConfigErrors.enOK != nConfigErr) 
 								{
 									Run.Enabled = true;
 									m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
@@ -1028,11 +1028,11 @@ namespace FtdConfigurationWizard
 						Run.Enabled = false;
 						FTDConfigErrors nConfigErr = RunNextStep(m_nCurrentActiveItem);
                     
-						if (FTDConfigErrors.enSuccess != nConfigErr) 
+						if (FTDConfigErrors.enOK != nConfigErr) 
 						{    
                             Run.Enabled = true;
                             SetFormFocus();	
-                            if (FTDConfigErrors.enPasswordToBeChanged == nConfigErr)
+                            if (FTDConfigErrors.enPasswordExpired == nConfigErr)
 							{
                                 //password is expired
                                 this.Cursor = Cursors.Default;
@@ -1072,10 +1072,10 @@ namespace FtdConfigurationWizard
 						// This runs in the same click even when the open-up control was just
 						// shown. IsSecurityOpenedUp returns the cached status, so the policy
 						// choice is the same as on the network path.
-						bool bCreateDefaultPolicy = !(FTDConfigErrors.enNewInstall == IsSecurityOpenedUp());
+						bool bCreateDefaultPolicy = !(FTDConfigErrors.enTRUE == IsSecurityOpenedUp());
 						FTDConfigErrors nConfigErr = m_iSettings.InstallPolicy(bCreateDefaultPolicy);
 
-						if (FTDConfigErrors.enSuccess != nConfigErr) 
+						if (FTDConfigErrors.enOK != nConfigErr) 
 						{	
 							m_nErrorStatus		= FtdConfigErrorStatus.enRequestToTerminate;
 							Run.Enabled			= true;
@@ -1220,7 +1220,7 @@ namespace FtdConfigurationWizard
 				m_oLoginStep.OkEvent				-= new EventHandler(OnOkLoginEvent);
 				m_oLoginStep.CancelEvent			-= new EventHandler(OnCancelLoginEvent);
 
-				ControlsPanel.Controls.Clear();
+				ControlsPanel.Controls.Remove(m_oLoginStep);
 				m_bLoginIsActive						= false;
 			}
 			catch (Exception ge)
@@ -1231,7 +1231,7 @@ namespace FtdConfigurationWizard
 			}
 			finally
 			{
-				if (null == m_oLoginStep) 
+				if (null != m_oLoginStep) 
 				{
 					// Event handlers are removed before the panel is cleared, so a disposed login
 					// control cannot call back into the wizard.
@@ -1601,9 +1601,9 @@ namespace FtdConfigurationWizard
 				{
 					return;
 				}
-				// This overload builds a screen only for FTDCOMPUTERACCOUNTCHANGETOLOCAL_STEP and
+				// This overload builds a screen only for enCreateComputerForLocal and
 				// returns at once for every other step.
-				if (FtdConfigStepEnum.FTDCOMPUTERACCOUNTCHANGETOLOCAL_STEP != enInfoControlToShow)
+				if (FtdConfigStepEnum.enCreateComputerForLocal != enInfoControlToShow)
 				{
 					return;
 				}
@@ -1652,11 +1652,11 @@ namespace FtdConfigurationWizard
 				m_oCurrInfoScreen					= new InformationDlgControl();
 
 				m_oCurrInfoScreen.ConfigStep		= enInfoScreenToShow;
-				if (FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_STEP == enInfoScreenToShow)
+				if (FtdConfigStepEnum.enCreateComputer == enInfoScreenToShow)
 				{
 					m_oCurrInfoScreen.NetworkScopeActive	= true;
 				}
-				else if (FtdConfigStepEnum.FTDCW_FTDCOMPUTERACCOUNT_LOCAL_STEP == enInfoScreenToShow)
+				else if (FtdConfigStepEnum.enCreateComputerForLocal == enInfoScreenToShow)
 				{
 					m_oCurrInfoScreen.NetworkScopeActive	= false;
 				}
@@ -2423,19 +2423,19 @@ namespace FtdConfigurationWizard
                 // logging before uninitializing the scope.
                 m_oConfigurationClass.LoggingInitialize();
  
-                return FTDConfigErrors.enSuccess;
+                return FTDConfigErrors.enOK;
 			}
 			catch (COMException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2456,13 +2456,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-                return FTDConfigErrors.enUnexpected;
+                return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2483,14 +2483,14 @@ namespace FtdConfigurationWizard
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
 				m_strLastErrorMessage = e.Message;
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
                 m_strLastErrorMessage = ge.Message;
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
  
@@ -2509,26 +2509,26 @@ namespace FtdConfigurationWizard
 				}
 
 				FTDConfigErrors	nConfigErr			= m_iSwitchToLocal.SwitchToLocalMachine();
-				if (FTDConfigErrors.enSuccess != nConfigErr)
+				if (FTDConfigErrors.enOK != nConfigErr)
 				{	
 					// A non-success switch is turned into an exception, so every failure here
-					// returns enUnexpected rather than the original code.
+					// returns enCriticalError rather than the original code.
 					throw new FTDConfigurationException();
 				}
 
-				return FTDConfigErrors.enSuccess;
+				return FTDConfigErrors.enOK;
 			}
 			catch (COMException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-                return FTDConfigErrors.enUnexpected;
+                return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2547,40 +2547,40 @@ namespace FtdConfigurationWizard
 				FTD_SCOPE_INFO oInfo	= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 
 				// The login interface is bound to the current scope's GUID before its Status is
-				// read. Anything but enNotExists is reported as enExists.
+				// read. Anything but enFALSE is reported as enTRUE.
 				FTDConfigErrors nConfigErr = m_iLoginUser.InitializeIFTDLoginUser(oInfo.m_strGUID);
 				
-				if (FTDConfigErrors.enSuccess != nConfigErr) 
+				if (FTDConfigErrors.enOK != nConfigErr) 
 				{
 					throw new FTDConfigurationException();
 				}
 
 				FTDAddLoginUserStatus nAddLoginUserStatus = m_iLoginUser.Status;
 
-				if (FTDAddLoginUserStatus.enNotExists == nAddLoginUserStatus)
+				if (FTDAddLoginUserStatus.enNewUser == nAddLoginUserStatus)
 				{
-					return FTDConfigErrors.enNotExists;
+					return FTDConfigErrors.enFALSE;
 				}
 
-				return FTDConfigErrors.enExists;
+				return FTDConfigErrors.enTRUE;
 			}
 			catch (COMException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 
 		}
@@ -2663,19 +2663,19 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 		
@@ -2695,19 +2695,19 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2724,19 +2724,19 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2755,19 +2755,19 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2787,19 +2787,19 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2813,7 +2813,7 @@ namespace FtdConfigurationWizard
 
 				FTD_SCOPE_INFO oScopeInfo	= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				nConfigErr					= m_iComputerAccounts.InitializeFTDComputer(oScopeInfo.m_strGUID);
-				if (FTDConfigErrors.enSuccess != nConfigErr) 
+				if (FTDConfigErrors.enOK != nConfigErr) 
 				{
 					return nConfigErr;
 				}
@@ -2836,13 +2836,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2853,7 +2853,7 @@ namespace FtdConfigurationWizard
 			{				
 				FTDConfigErrors nConfigErr = m_iComputerAccounts.AddComputer();
 
-				if (FTDConfigErrors.enSuccess != nConfigErr)
+				if (FTDConfigErrors.enOK != nConfigErr)
 				{
 					Trace.WriteLine("Failed to add computer. Stop execution.");
 				}
@@ -2864,13 +2864,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 		
@@ -2885,13 +2885,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2910,7 +2910,7 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2921,16 +2921,16 @@ namespace FtdConfigurationWizard
 			{
 				// After the first successful initialization, the cached settings object is asked
 				// for its status again rather than initialized a second time. Either way the
-				// result is enNewInstall or enIsTopologyAndPolicy.
+				// result is enTRUE or enFALSE.
 				if (m_bIsSecurityInitialized) 
 				{
-					if (FTDSecuritySettingsStatus.enNewInstall == m_iSettings.SettingsStatus)
+					if (FTDSettingsStatus.enUndefined == m_iSettings.SettingsStatus)
 					{
-						return FTDConfigErrors.enNewInstall;
+						return FTDConfigErrors.enTRUE;
 					}
 					else
 					{
-						return FTDConfigErrors.enIsTopologyAndPolicy;
+						return FTDConfigErrors.enFALSE;
 					}
 				}
 
@@ -2939,47 +2939,47 @@ namespace FtdConfigurationWizard
 				if (null == m_iSettings) 
 				{
 					Trace.WriteLine("Interface IFTDConfigureFTDSecuritySettings can not be initialized. Stop execution.");
-					return FTDConfigErrors.enUnexpected;
+					return FTDConfigErrors.enCriticalError;
 				}
 
 				FTDConfigErrors nConfigErr = m_iSettings.InitializeFTDSecuritySettings();
 
-				if (FTDConfigErrors.enSuccess == nConfigErr)
+				if (FTDConfigErrors.enOK == nConfigErr)
 				{
 					m_bIsSecurityInitialized = true;
 
-					if (FTDSecuritySettingsStatus.enNewInstall == m_iSettings.SettingsStatus)
+					if (FTDSettingsStatus.enUndefined == m_iSettings.SettingsStatus)
 					{
-						return FTDConfigErrors.enNewInstall;
+						return FTDConfigErrors.enTRUE;
 					}
 					else
 					{
-						return FTDConfigErrors.enIsTopologyAndPolicy;
+						return FTDConfigErrors.enFALSE;
 					}
 				}
 
-				// If InitializeFTDSecuritySettings returns anything other than enSuccess, that
-				// code is replaced by enUnexpected and the flag stays false, so the next call
+				// If InitializeFTDSecuritySettings returns anything other than enOK, that
+				// code is replaced by enCriticalError and the flag stays false, so the next call
 				// tries again.
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (COMException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (FTDConfigurationException e)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -2988,10 +2988,10 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				FTDConfigErrors nConfigErr = FTDConfigErrors.enSuccess;
+				FTDConfigErrors nConfigErr = FTDConfigErrors.enOK;
 				nConfigErr = m_iSettings.OpenUpSecurity();
 
-				if (nConfigErr != FTDConfigErrors.enSuccess) 
+				if (nConfigErr != FTDConfigErrors.enOK) 
 				{
 					Trace.WriteLine("m_iSettings.OpenUpSecurity() - Critical error raised. Stop execution.");
 				}
@@ -3002,13 +3002,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -3017,7 +3017,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				FTDConfigErrors nConfigErr = FTDConfigErrors.enSuccess;
+				FTDConfigErrors nConfigErr = FTDConfigErrors.enOK;
 
 				if (null != m_oConfigurationClass) 
 				{
@@ -3028,7 +3028,7 @@ namespace FtdConfigurationWizard
 					nConfigErr = m_oConfigurationClass.UnInitializeCurrentScope();
 
 										
-					if (FTDConfigErrors.enSuccess != nConfigErr) 
+					if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						return nConfigErr;
 					}
@@ -3047,12 +3047,12 @@ namespace FtdConfigurationWizard
 				// The local scope is reached by advancing the scope enumerator one position past
 				// the network scope. This relies on the local scope following the network scope in
 				// the enumerator's order. If there is no next scope, the method returns
-				// enUnexpected.
+				// enCriticalError.
 				bool bResult = m_iScopeEnum.MoveNext();
 									
 				if (false == bResult) 
 				{
-					return FTDConfigErrors.enUnexpected;
+					return FTDConfigErrors.enCriticalError;
 				}
 
 				FTD_SCOPE_INFO oInfo = (FTD_SCOPE_INFO)m_iScopeEnum.Current;
@@ -3068,13 +3068,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -3082,7 +3082,7 @@ namespace FtdConfigurationWizard
 		{
 			try 
 			{
-				FTDConfigErrors	nConfigErr = FTDConfigErrors.enSuccess;
+				FTDConfigErrors	nConfigErr = FTDConfigErrors.enOK;
 
 				//Steps in case of Network configuration
 				if (FtdConfigurationSteps.enSwitchToLocalForGlobal == nNextStep)
@@ -3103,7 +3103,7 @@ namespace FtdConfigurationWizard
 
 						// This is constructed here only so the error text can be kept on
 						// m_oConfigurationClass. If construction throws, the catch below returns
-						// enUnexpected and the text is not stored.
+						// enCriticalError and the text is not stored.
 						FTDConfigurationClassConstruct();
 						if (null != m_oConfigurationClass) 
 						{
@@ -3114,23 +3114,23 @@ namespace FtdConfigurationWizard
 							m_strLastErrorMessage = strError;
 						}
 
-						return FTDConfigErrors.enUnexpected;
+						return FTDConfigErrors.enCriticalError;
 					}
 
 					nConfigErr				= FtdSecurityInitialization();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						return nConfigErr;
 					}
 
 					nConfigErr				= FtdSwitchToLocalStep();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						return nConfigErr;
 					}
 
 					nConfigErr				= VerifySecurityVersion();
-					if (FTDConfigErrors.enSuccess != nConfigErr) 
+					if (FTDConfigErrors.enOK != nConfigErr) 
 					{
 						return nConfigErr;
 					}                   
@@ -3148,9 +3148,10 @@ namespace FtdConfigurationWizard
 						strGuid		= FTDConfigurationClass.RNA_LOCAL_SCOPE_CLSID;
 					}
 					nConfigErr				= IsFtdUserExist();
+					m_bWasNewUserIntroduced	= (FTDConfigErrors.enFALSE == nConfigErr);
 
 					// We Need to add a new FT Security User Account
-					if (FTDConfigErrors.enNotExists == nConfigErr) 
+					if (FTDConfigErrors.enFALSE == nConfigErr) 
 					{
 						ConfigurationResClass oResClass		= new ConfigurationResClass();
 						bool	bIsAdministrator = WindowAdministrator.IsAdministrator();
@@ -3171,10 +3172,10 @@ namespace FtdConfigurationWizard
 								m_strLastErrorMessage = strError;
 							}
 
-							return FTDConfigErrors.enUnexpected;
+							return FTDConfigErrors.enCriticalError;
 						}
 						// Only an existing configuration needs confirmation before the Windows
-						// administrators are added. Cancelling returns enUnexpected, which the
+						// administrators are added. Cancelling returns enCriticalError, which the
 						// caller turns into the error summary.
 						if (false == m_oConfigurationClass.IsNewConfiguration(strGuid))
 						{
@@ -3185,7 +3186,7 @@ namespace FtdConfigurationWizard
 								MessageBoxButtons.OKCancel);
 							if (DialogResult.Cancel == dr)
 							{	
-								return FTDConfigErrors.enUnexpected;
+								return FTDConfigErrors.enCriticalError;
 							}
 						} 
 
@@ -3198,26 +3199,26 @@ namespace FtdConfigurationWizard
 								FTDConfigurationClass.FTS_ADMIN_PARAM_AUTH_GROUP_NAME,
 								FTDConfigurationClass.WINDOWS_ADMINISTRATORS_GROUP_NAME);
 
-						if (nConfigErr != FTDConfigErrors.enSuccess) 
+						if (nConfigErr != FTDConfigErrors.enOK) 
 						{
 							return nConfigErr;
 						}
 					}
-					else if (FTDConfigErrors.enExists != nConfigErr)
+					else if (FTDConfigErrors.enTRUE != nConfigErr)
 					{
-						return FTDConfigErrors.enUnexpected;
+						return FTDConfigErrors.enCriticalError;
 					}
-					ShowLoginControl(false, nNextStep);
+					ShowLoginControl(m_bWasNewUserIntroduced, nNextStep);
 					SetFormFocus();				
 				}
 				else if (FtdConfigurationSteps.enCreateComputerAccountForGlobal == nNextStep)
 				{
 					nConfigErr				= FtdIsLocalMachineInSystem();
 
-					if (FTDConfigErrors.enNotExists == nConfigErr) 
+					if (FTDConfigErrors.enFALSE == nConfigErr) 
 					{
 						nConfigErr				= CreateComputerAccount();
-						if (nConfigErr != FTDConfigErrors.enSuccess) 
+						if (nConfigErr != FTDConfigErrors.enOK) 
 						{
                                     return nConfigErr;
 						}
@@ -3225,16 +3226,16 @@ namespace FtdConfigurationWizard
 						nConfigErr				= LoginFTDUser();
 					    return nConfigErr;
 					}
-					else if (FTDConfigErrors.enExists == nConfigErr)
+					else if (FTDConfigErrors.enTRUE == nConfigErr)
 					{
 						// The password still has to be changed. The change-password screen's Go is
-						// triggered, and enPasswordToBeChanged is returned so the caller stays on
+						// triggered, and enPasswordExpired is returned so the caller stays on
 						// this step rather than logging in.
 						if (m_bChangePasswordActive)
 						{
 							m_oChangePasswordStep.btnGo_Click();
 							
-							return FTDConfigErrors.enPasswordToBeChanged;
+							return FTDConfigErrors.enPasswordExpired;
 							
 						}
 
@@ -3244,14 +3245,14 @@ namespace FtdConfigurationWizard
 					}
 					else
 					{
-						return FTDConfigErrors.enUnexpected;
+						return FTDConfigErrors.enCriticalError;
 					}
 
 				}
 				else if (FtdConfigurationSteps.enSwitchToOriginalForGlobal == nNextStep)
 				{
 					nConfigErr				= FtdSwitchToOriginalStep();
-					if (nConfigErr != FTDConfigErrors.enSuccess) 
+					if (nConfigErr != FTDConfigErrors.enOK) 
 					{
 						return nConfigErr;
 					}
@@ -3261,11 +3262,11 @@ namespace FtdConfigurationWizard
 				{
 					nConfigErr				= FtdIsLocalMachineInSystem();
                     
-					if (FTDConfigErrors.enNotExists == nConfigErr) 
+					if (FTDConfigErrors.enFALSE == nConfigErr) 
 					{
 
 						nConfigErr				= CreateComputerAccount();
-						if (nConfigErr != FTDConfigErrors.enSuccess) 
+						if (nConfigErr != FTDConfigErrors.enOK) 
 						{
 							return nConfigErr;
 						}
@@ -3279,7 +3280,7 @@ namespace FtdConfigurationWizard
 						return nConfigErr;
 
 					}
-					else if (FTDConfigErrors.enSuccess == nConfigErr)
+					else if (FTDConfigErrors.enOK == nConfigErr)
 					{
 						if (m_bChangePasswordActive)
 						{
@@ -3289,10 +3290,10 @@ namespace FtdConfigurationWizard
 						nConfigErr = LoginFTDUser();
 						return nConfigErr;
 					}
-                    else if (FTDConfigErrors.enExists == nConfigErr)
+                    else if (FTDConfigErrors.enTRUE == nConfigErr)
                     {   // try to rename the computer                        
                         nConfigErr = m_iComputerAccounts.RenameComputer();
-                        if (nConfigErr != FTDConfigErrors.enSuccess)
+                        if (nConfigErr != FTDConfigErrors.enOK)
                         {
                             return nConfigErr;                        
                         }
@@ -3307,7 +3308,7 @@ namespace FtdConfigurationWizard
                     }
 					else
 					{
-						return FTDConfigErrors.enUnexpected;
+						return FTDConfigErrors.enCriticalError;
 					}
 				}
 			}
@@ -3315,18 +3316,18 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 
 			// Steps that have no branch here, and branches that do not return early, report
 			// success.
-			return FTDConfigErrors.enSuccess;
+			return FTDConfigErrors.enOK;
 		}
 
 		private FTDConfigErrors UnitializeSecurity()
@@ -3337,7 +3338,7 @@ namespace FtdConfigurationWizard
                 // in FtdSecurityInitialization.
                 m_oConfigurationClass.LoggingFinalize();
                 FTDConfigErrors nConfigErr = m_oConfigurationClass.UnInitializeCurrentScope();
-				if (nConfigErr != FTDConfigErrors.enSuccess) 
+				if (nConfigErr != FTDConfigErrors.enOK) 
 				{
 					return nConfigErr;
 				}
@@ -3347,13 +3348,13 @@ namespace FtdConfigurationWizard
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(e, null);
                 Trace.WriteLine(e.Message + " hr = " + e.ErrorCode);
-				return FTDConfigErrors.enByCOM;
+				return FTDConfigErrors.enCriticalCOMError;
 			}
 			catch (Exception ge)
 			{
                 FTTraceHelper.FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(ge, null);
                 Trace.WriteLine(ge.Message);
-				return FTDConfigErrors.enUnexpected;
+				return FTDConfigErrors.enCriticalError;
 			}
 		}
 
@@ -3550,6 +3551,15 @@ namespace FtdConfigurationWizard
                 [In, MarshalAs(UnmanagedType.BStr)] string CmdLine,
                 [In, MarshalAs(UnmanagedType.Bool)] bool WaitForIt);
         };
+
+        /// <summary>
+        /// The COM admin loader's class, which Main creates and casts to IRnaAdminLdr.
+        /// </summary>
+        [ComImport]
+        [Guid("C45F09D2-94AB-4F83-AB1A-FC1D77460B45")]
+        class RnaAdminLdrClass
+        {
+        }
 		#endregion
 
 		#region Security helpers
