@@ -36,15 +36,10 @@ namespace Program.Tests
 				Directory.Delete(Path.Combine(BASE, "Backups"), true);
 			StandInData.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strSeed);
 			ConfigUtilWizard oWizard = new ConfigUtilWizard();
-			Call(oWizard, "ConfigUtilWizard_Load");
+			Assert.Equal(0, Press(oWizard, "ConfigUtilWizard_Load"));
 			return oWizard;
 		}
 
-		static object Call(ConfigUtilWizard oWizard, string strHandler)
-		{
-			MethodInfo oMethod = typeof(ConfigUtilWizard).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-			return oMethod.Invoke(oWizard, new object[] { oWizard, EventArgs.Empty });
-		}
 
 		static T Field<T>(ConfigUtilWizard oWizard, string strField)
 		{
@@ -57,9 +52,10 @@ namespace Program.Tests
 		}
 
 		/// <summary>
-		/// Runs the handler, answering each message box it raises; how many it answered.
+		/// Runs the handler (a button's), answering each message box it raises with enAnswer; how
+		/// many it answered.
 		/// </summary>
-		static int Answering(DialogResult enAnswer, ConfigUtilWizard oWizard, string strHandler)
+		static int Press(ConfigUtilWizard oWizard, string strHandler, DialogResult enAnswer = DialogResult.OK)
 		{
 			int nAnswered = 0;
 			using (Timer oTimer = new Timer())
@@ -75,7 +71,7 @@ namespace Program.Tests
 					}
 				};
 				oTimer.Start();
-				Call(oWizard, strHandler);
+				typeof(ConfigUtilWizard).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(oWizard, new object[] { oWizard, EventArgs.Empty });
 			}
 			return nAnswered;
 		}
@@ -86,7 +82,7 @@ namespace Program.Tests
 		static ConfigUtilWizard AtLocalLogin(string strSeed, string strLogin, string strPassword)
 		{
 			ConfigUtilWizard oWizard = Start(strSeed);
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			LoginStep oLogin = Field<LoginStep>(oWizard, "m_oLoginStep");
 			oLogin.Login = strLogin;
 			Type(oLogin, "txtPassword", strPassword);
@@ -133,7 +129,7 @@ namespace Program.Tests
 			Assert.NotNull(oOverview.Controls.Find("chkNetworkConfig", true)[0]);
 			((CheckBox)oOverview.Controls.Find("chkLocalConf", true)[0]).Checked = false;
 			Assert.False(oWizard.Controls.Find("Run", true)[0].Enabled);
-			Call(oWizard, "btnHelp_Click");
+			Assert.Equal(0, Press(oWizard, "btnHelp_Click"));
 		}
 
 		/// <summary>
@@ -146,7 +142,7 @@ namespace Program.Tests
 		{
 			ConfigUtilWizard oWizard = AtLocalLogin("StandInData.xml", "admin", "admin123");
 			Assert.True(Field<LoginStep>(oWizard, "m_oLoginStep").Controls.Find("chkUsers", true).Cast<CheckBox>().Single().Checked);
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 
 			AssertLocalSummary(oWizard);
 			int nIndex = 0;
@@ -166,13 +162,13 @@ namespace Program.Tests
 		public void NewAdministratorIsCreated()
 		{
 			ConfigUtilWizard oWizard = Start("StandInData.NoAdmin.xml");
-			Assert.Equal(1, Answering(DialogResult.OK, oWizard, "Run_Click"));
+			Assert.Equal(1, Press(oWizard, "Run_Click"));
 			LoginStep oLogin = Field<LoginStep>(oWizard, "m_oLoginStep");
 			Assert.True(oLogin.CreateUser);
 			oLogin.Login = "newadmin";
 			Type(oLogin, "txtPassword", "newpass1");
 			Type(oLogin, "txtConfirm", "newpass1");
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 
 			AssertLocalSummary(oWizard);
 			int nIndex = 0;
@@ -190,17 +186,17 @@ namespace Program.Tests
 		public void ExpiredPasswordIsChanged()
 		{
 			ConfigUtilWizard oWizard = AtLocalLogin("StandInData.xml", "expiredadmin", "expired1");
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			ChangePasswordStep oChange = Field<ChangePasswordStep>(oWizard, "m_oChangePasswordStep");
 			Assert.Equal("expiredadmin", oChange.UserName);
 			Type(oChange, "txtNewPassword", "abc");
 			Type(oChange, "txtConfirm", "abc");
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			Assert.True(Field<bool>(oWizard, "m_bChangePasswordActive"));
 
 			Type(oChange, "txtNewPassword", "renewed1");
 			Type(oChange, "txtConfirm", "renewed1");
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			AssertLocalSummary(oWizard);
 			LocalAccounts().LoginUser("expiredadmin", "renewed1", LOCAL, out AccountLoginInfo oLoginInfo);
 		}
@@ -209,7 +205,7 @@ namespace Program.Tests
 		public void WrongPasswordStaysOnLogin()
 		{
 			ConfigUtilWizard oWizard = AtLocalLogin("StandInData.xml", "admin", "wrong");
-			Assert.Equal(1, Answering(DialogResult.OK, oWizard, "Run_Click"));
+			Assert.Equal(1, Press(oWizard, "Run_Click"));
 			Assert.True(Field<bool>(oWizard, "m_bLoginIsActive"));
 			Assert.Contains("not correct", Field<FTDConfigurationClass>(oWizard, "m_oConfigurationClass").LastErrorMessage);
 		}
@@ -224,12 +220,12 @@ namespace Program.Tests
 			ConfigUtilWizard oWizard = Start("StandInData.xml");
 			OverviewControl oOverview = Field<OverviewControl>(oWizard, "m_oOverviewControl");
 			((CheckBox)oOverview.Controls.Find("chkNetworkConfig", true)[0]).Checked = true;
-			Assert.Equal(1, Answering(DialogResult.OK, oWizard, "Run_Click"));
+			Assert.Equal(1, Press(oWizard, "Run_Click"));
 
 			SummaryControl oSummary = Field<SummaryControl>(oWizard, "m_oSummaryControl");
 			Assert.Contains("Connect to the directory server on this computer", oSummary.Controls.Find("lblErrorDescription", true)[0].Text);
 			Assert.Null(Field<string>(oWizard, "m_strOriginalServerComputer"));
-			Call(oWizard, "Run_Click");
+			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			Assert.True(oWizard.IsDisposed);
 		}
 
@@ -237,9 +233,9 @@ namespace Program.Tests
 		public void CancelAtLoginEndsTheRun()
 		{
 			ConfigUtilWizard oWizard = AtLocalLogin("StandInData.xml", "admin", "admin123");
-			Assert.Equal(1, Answering(DialogResult.No, oWizard, "Cancel_Click"));
+			Assert.Equal(1, Press(oWizard, "Cancel_Click", DialogResult.No));
 			Assert.False(oWizard.IsDisposed);
-			Assert.Equal(1, Answering(DialogResult.Yes, oWizard, "Cancel_Click"));
+			Assert.Equal(1, Press(oWizard, "Cancel_Click", DialogResult.Yes));
 			Assert.True(oWizard.IsDisposed);
 		}
 	}
