@@ -638,7 +638,7 @@ namespace SilentFTDCW
         void WTPerDirectoryConfiguration(SubProgressBar subBar, string clsidScope)
         {
             FTTrace.TRACEENTRY();
-            FTDConfigErrors result = FTDConfigErrors.FTDE_NONE;
+            FTDConfigErrors result = FTDConfigErrors.enOK;
 
             IFTDConfigureFTDSecuritySettings ftdConfigureSettings = m_oConfigurationClass;
             // This cast call causes the FTD configuration object to be constructed
@@ -646,17 +646,20 @@ namespace SilentFTDCW
             IEnumFTDScopesCLSID scopeClsidEnumerator = m_oConfigurationClass;
             IFTDVersionVerification iVerification = m_oConfigurationClass;
 
-            // This variable is used for tracing
-            string[] arrayScopeClsid = scopeClsidEnumerator.ScopeCLSIDEnumerator;
+            // This variable is used for tracing. The enumerator gives the first scope before MoveNext.
+            IEnumerator oScopeEnum = scopeClsidEnumerator.ScopeCLSIDEnumerator;
+            ArrayList listScopeClsid = new ArrayList();
+            do listScopeClsid.Add(((FTD_SCOPE_INFO)oScopeEnum.Current).m_strGUID); while (oScopeEnum.MoveNext());
+            string[] arrayScopeClsid = (string[])listScopeClsid.ToArray(typeof(string));
             result = iVerification.RunVerification(clsidScope);
-            if (FTDConfigErrors.FTDE_NONE != result)
+            if (FTDConfigErrors.enOK != result)
             {
                 string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                 throw new Exception(strErrorMessage);
             }
 
             result = m_oConfigurationClass.InitializeIFTDLoginUser(clsidScope);
-            if (FTDConfigErrors.FTDE_NONE != result)
+            if (FTDConfigErrors.enOK != result)
             {
                 string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                 throw new System.Exception(strErrorMessage);
@@ -667,7 +670,7 @@ namespace SilentFTDCW
             if (WTNewConfiguration(clsidScope))
             {
                 result = m_oConfigurationClass.MiscInitialization(clsidScope);
-                if (result != FTDConfigErrors.FTDE_NONE)
+                if (result != FTDConfigErrors.enOK)
                 {
                     string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                     throw new System.Exception(strErrorMessage);
@@ -676,16 +679,16 @@ namespace SilentFTDCW
                 result = m_oConfigurationClass.IsLocalMachineInSystem();
                 // NOTFOUND adds this computer, and FOUND continues. Any other result is treated as
                 // an error.
-                if (FTDConfigErrors.FTDE_NOTFOUND == result)
+                if (FTDConfigErrors.enFALSE == result)
                 {
                     result = m_oConfigurationClass.AddComputerWithToken();
-                    if (FTDConfigErrors.FTDE_NONE != result)
+                    if (FTDConfigErrors.enOK != result)
                     {
                         string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                         throw new System.Exception(strErrorMessage);
                     }
                 }
-                else if (FTDConfigErrors.FTDE_FOUND != result)
+                else if (FTDConfigErrors.enTRUE != result)
                 {
                     string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                     throw new System.Exception(strErrorMessage);
@@ -697,14 +700,14 @@ namespace SilentFTDCW
                 m_oConfigurationClass.ConfigureTopologySD();
 
                 result = m_oConfigurationClass.BuildNewAceToGrantAdministratorsAllGrants(clsidScope);
-                if (FTDConfigErrors.FTDE_NONE != result)
+                if (FTDConfigErrors.enOK != result)
                 {
                     string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                     throw new System.Exception(strErrorMessage);
                 }
 
                 result = m_oConfigurationClass.OpenUpSecurity();
-                if (FTDConfigErrors.FTDE_NONE != result)
+                if (FTDConfigErrors.enOK != result)
                 {
                     string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                     throw new System.Exception(strErrorMessage);
@@ -714,7 +717,7 @@ namespace SilentFTDCW
             }
 
             result = ftdConfigureSettings.InstallPolicy(false);
-            if (FTDConfigErrors.FTDE_NONE != result)
+            if (FTDConfigErrors.enOK != result)
             {
                 string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                 throw new System.Exception(strErrorMessage);
@@ -726,14 +729,14 @@ namespace SilentFTDCW
         private void WTSwitchToLocalServer(SubProgressBar subBar)
         {
             FTTrace.TRACEENTRY();
-            FTDConfigErrors result = FTDConfigErrors.FTDE_NONE;
+            FTDConfigErrors result = FTDConfigErrors.enOK;
 
             try
             {
                 WTInitializeForScope("{83529C4F-4349-4C33-8C2A-6D3AD12CC5EC}");
                 ISwitchDirectoryServer switchDirectory = m_oConfigurationClass;
                 result = switchDirectory.SwitchToLocalMachine();
-                if (result != FTDConfigErrors.FTDE_NONE)
+                if (result != FTDConfigErrors.enOK)
                 {
                     string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                     throw new Exception(strErrorMessage);
@@ -754,7 +757,7 @@ namespace SilentFTDCW
             // Restore the directory server to the original
             ISwitchDirectoryServer switchDirectory = m_oConfigurationClass;
             FTDConfigErrors result = switchDirectory.SwitchFromLocalToOriginalMachine();
-            if (result != FTDConfigErrors.FTDE_NONE)
+            if (result != FTDConfigErrors.enOK)
             {
                 string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                 throw new System.Exception(strErrorMessage);
@@ -778,7 +781,7 @@ namespace SilentFTDCW
         /// </summary>
         void WTInitializeForScope(string strScopeCLSID)
         {
-            FTDConfigErrors result = FTDConfigErrors.FTDE_NONE;
+            FTDConfigErrors result = FTDConfigErrors.enOK;
 
             m_strScope = "Network";
             if ("{ECB20E4E-1513-4EB2-8C29-F9D63A12A0CE}" == strScopeCLSID)
@@ -788,7 +791,7 @@ namespace SilentFTDCW
 
             // Initialize all subsequent calls
             result = m_oConfigurationClass.InitializeForCurrentScope(strScopeCLSID, this);
-            if (result != FTDConfigErrors.FTDE_NONE)
+            if (result != FTDConfigErrors.enOK)
             {
                 string strErrorMessage = m_oConfigurationClass.LastErrorMessage;
                 throw new System.Exception(strErrorMessage);
@@ -862,6 +865,14 @@ namespace SilentFTDCW
         private interface IRnaAdminLdr
         {
             bool CheckIfAdmin([In] string ExeName, [In] string ProductName, [In] string CmdLine, [In] bool WaitForIt);
+        }
+        /// <summary>
+        /// The admin loader's COM class, created in Main for its IRnaAdminLdr
+        /// </summary>
+        [ComImport]
+        [Guid("8930D84F-E7A3-4747-9D86-0BBCDF954720")]
+        private class RnaAdminLdrClass
+        {
         }
         /// <summary>
         /// Delegate methods to enable cross thread access to the progress bar
