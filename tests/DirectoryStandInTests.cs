@@ -24,8 +24,7 @@ namespace Program.Tests
 		public void LocalScopeIsBackedUpAndKeepsItsSecurityDescriptor()
 		{
 			string strBase = Path.Combine(Path.GetTempPath(), "DirectoryStandInTests");
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(strBase, "registry"));
-			InstalledState.Install(strBase);
+			TestMachine.Install(strBase);
 			FTDConfigurationClass oConfig = new FTDConfigurationClass();
 			oConfig.SetErrorDisplayMode(false);
 			Assert.Equal(FTDConfigErrors.enOK, oConfig.InitializeForCurrentScope(LOCAL_SCOPE, null));

@@ -26,15 +26,14 @@ namespace Program.Tests
 		static EventLogEntry RunSilently(bool bInstalled)
 		{
 			string strBase = Path.Combine(Path.GetTempPath(), "SilentConfiguratorTests");
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(strBase, "registry"));
 			string strEventLog = Path.Combine(strBase, "eventlog");
 			if (Directory.Exists(strEventLog))
 				Directory.Delete(strEventLog, true);
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + strEventLog);
 			if (bInstalled)
-				InstalledState.Install(strBase);
+				TestMachine.Install(strBase);
 			else
-				InstalledState.Uninstall();
+				TestMachine.Uninstall();
 
 			MethodInfo oMain = typeof(Form1).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 			Thread oGuiThread = new Thread(() => oMain.Invoke(null, new object[] { new string[] { "-SuppressErrors" } }));

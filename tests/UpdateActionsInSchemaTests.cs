@@ -36,12 +36,7 @@ namespace Program.Tests
 				}
 			}
 			File.Copy(Path.Combine(strExamples, "UpdateActions.xml"), Path.Combine(m_strDir, "UpdateActions.xml"));
-			// Mono keeps the registry folder it meets first for the whole process: set it only once.
-			if (null == Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"))
-			{
-				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "uas-registry-" + Guid.NewGuid().ToString("N")));
-			}
-			ServerStandIns.InstalledState.Install(Path.Combine(m_strDir, "Store"));
+			TestMachine.Install(Path.Combine(m_strDir, "Store"));
 		}
 
 		public void Dispose()

@@ -30,8 +30,7 @@ namespace Program.Tests
 		/// </summary>
 		static ConfigUtilWizard Start(string strSeed)
 		{
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(BASE, "registry"));
-			InstalledState.Install(BASE);
+			TestMachine.Install(BASE);
 			if (Directory.Exists(Path.Combine(BASE, "Backups")))
 				Directory.Delete(Path.Combine(BASE, "Backups"), true);
 			StandInData.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strSeed);
