@@ -25,7 +25,11 @@ namespace DiagnosticsReaderClient
 		static int Main(string[] args)
 		{
 			string strPort = (args.Length > 0) ? args[0] : "8082";
-			ChannelServices.RegisterChannel(new HttpClientChannel(new Hashtable(), new BinaryClientFormatterSinkProvider()), false);
+			// Mono's remoting HTTP client keeps each response's connection until it is collected:
+			// no limit on them, or the third call to the service waits for one.
+			Hashtable props = new Hashtable();
+			props["clientConnectionLimit"] = int.MaxValue;
+			ChannelServices.RegisterChannel(new HttpClientChannel(props, new BinaryClientFormatterSinkProvider()), false);
 			IRNADiagnosticReadService oReader = (IRNADiagnosticReadService)Activator.GetObject(typeof(IRNADiagnosticReadService),
 				String.Format("http://127.0.0.1:{0}/SolviToLogReader", strPort));
 
