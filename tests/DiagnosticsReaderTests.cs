@@ -24,7 +24,9 @@ namespace Program.Tests
 		public void RetreiveRecordsOverRemotingWithAndWithoutFilter()
 		{
 			string strTemp = Path.Combine(Path.GetTempPath(), "DiagnosticsReaderTests-" + Guid.NewGuid().ToString("N"));
-			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(strTemp, "registry"));
+			// Mono keeps the registry folder it meets first for the whole process: set it only once.
+			if (null == Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"))
+				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(strTemp, "registry"));
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(strTemp, "eventlog"));
 			TcpListener oFreePort = new TcpListener(IPAddress.Loopback, 0);
 			oFreePort.Start();
