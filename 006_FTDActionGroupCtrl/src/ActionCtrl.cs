@@ -118,6 +118,7 @@ namespace FTDActionGroupCtrl
         MessageBox.Show(this, exp.Message, m_sAppName, mbutton, MessageBoxIcon.Error);
         // The error is shown with this form as owner and then rethrown, so the caller never
         // receives a half-initialized dialog.
+        Dispose();
         throw new Exception(exp.Message);
       }
     }
@@ -131,25 +132,25 @@ namespace FTDActionGroupCtrl
       // or not disposing is true.
       if(iRNASecurityActionGroup != null)
       {
-        Marshal.ReleaseComObject(iRNASecurityActionGroup);
+        if(Marshal.IsComObject(iRNASecurityActionGroup)) Marshal.ReleaseComObject(iRNASecurityActionGroup);
         iRNASecurityActionGroup = null;
       }
 
       if(iActionProvider != null)
       {
-        Marshal.ReleaseComObject(iActionProvider);
+        if(Marshal.IsComObject(iActionProvider)) Marshal.ReleaseComObject(iActionProvider);
         iActionProvider = null;
       }
 
       if(iProviders != null)
       {
-        Marshal.ReleaseComObject(iProviders);
+        if(Marshal.IsComObject(iProviders)) Marshal.ReleaseComObject(iProviders);
         iProviders = null;
       }
               
       if(iRNASec != null)
       {
-        Marshal.ReleaseComObject(iRNASec);
+        if(Marshal.IsComObject(iRNASec)) Marshal.ReleaseComObject(iRNASec);
         iRNASec = null;
       }
 
@@ -1163,10 +1164,10 @@ namespace FTDActionGroupCtrl
     {
       try
       {
-        // With no destination root, no name was ever entered and nothing is saved.
+        // With no destination root, no name was ever entered: nothing is saved and the user is told.
         if(this.treeViewDestination.Nodes.Count == 0)
         {
-          return;
+          throw new Exception(m_resourceManager.GetString("IDS_NO_ACTIONNAME"));
         }
         
         ArrayList members = new ArrayList();
