@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FTDActionGroupCtrl;
+using ServerStandIns.Security;
+using SolviTo.Security.Interop;
+using Xunit;
+
+namespace Program.Tests
+{
+	/// <summary>
+	/// The action group dialog (ActionCtrl, created as ActionGroupClass.Show creates it, not shown),
+	/// driven through its own button handlers, against the security stand-in of the local scope.
+	/// </summary>
+	public class ActionGroupTests
+	{
+		const string LOCAL_SCOPE = "{ECB20E4E-1513-4EB2-8C29-F9D63A12A0CE}";
+		const BindingFlags PRIVATE = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+		static Form Dialog(string strGroup)
+		{
+			Type oType = typeof(ActionGroupClass).Assembly.GetType("FTDActionGroupCtrl.ActionCtrl");
+			return (Form)Activator.CreateInstance(oType, PRIVATE, null, new object[] { LOCAL_SCOPE, "Tests", 0, 0, strGroup }, null);
+		}
+
+		static T Field<T>(Form oDialog, string strName)
+		{
+			return (T)oDialog.GetType().GetField(strName, PRIVATE).GetValue(oDialog);
+		}
+
+		static void Click(Form oDialog, string strHandler)
+		{
+			oDialog.GetType().GetMethod(strHandler, PRIVATE).Invoke(oDialog, new object[] { null, EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Selects the nodes as Ctrl-clicks on them would (TreeViewMS.SelectedNodes).
+		/// </summary>
+		static void Select(TreeView oTree, params TreeNode[] oNodes)
+		{
+			oTree.GetType().GetProperty("SelectedNodes").SetValue(oTree, new ArrayList(oNodes));
+		}
+
+		/// <summary>
+		/// The group's actions as the security stand-in holds them, without the group's own entry.
+		/// </summary>
+		static string[] Actions(string strGroup)
+		{
+			IRNASecurityActionGroupManagement oGroups = (IRNASecurityActionGroupManagement)((IRNASecurityProviders)SecurityServer.ForScope(LOCAL_SCOPE))
+				.GetActionProviderFromClassID(new Guid("{C83467EB-B9F9-4C87-9FEA-57062FA21F05}"));
+			return oGroups.GetActionsFromGroup(strGroup).Where(a => a.nActionId != 0).Select(a => a.bstrActionName).OrderBy(s => s, StringComparer.Ordinal).ToArray();
+		}
+
+		[Fact]
+		public void NewGroupWithTwoActionsThenEditRemovesOne()
+		{
+			string strGroup = "Test group " + Guid.NewGuid().ToString("N");
+			string[] strChosen;
+			using (Form oDialog = Dialog(""))
+			{
+				Field<TextBox>(oDialog, "textBoxActionGroup").Text = strGroup;
+				TreeView oSource = Field<TreeView>(oDialog, "treeViewSource");
+				// Two of a system group's actions, not all (all would save the whole group instead).
+				TreeNode oSystem = oSource.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Nodes.Count > 2);
+				strChosen = new[] { oSystem.Nodes[0].FullPath, oSystem.Nodes[1].FullPath }.Select(s => s.Substring(s.IndexOf('\\') + 1)).OrderBy(s => s, StringComparer.Ordinal).ToArray();
+				Select(oSource, oSystem.Nodes[0], oSystem.Nodes[1]);
+				Click(oDialog, "btnSrcDst_Click");
+				Click(oDialog, "OKButton_Click");
+			}
+			Assert.Equal(strChosen, Actions(strGroup));
+
+			string strRemoved;
+			using (Form oDialog = Dialog(strGroup))
+			{
+				TreeView oDestination = Field<TreeView>(oDialog, "treeViewDestination");
+				TreeNode oAction = oDestination.Nodes[0].Nodes[0].Nodes[0];
+				strRemoved = oAction.Parent.Text + "\\" + oAction.Text;
+				Select(oDestination, oAction);
+				Click(oDialog, "btnDstSrc_Click");
+				Click(oDialog, "OKButton_Click");
+			}
+			Assert.Equal(strChosen.Where(s => s != strRemoved).ToArray(), Actions(strGroup));
+		}
+	}
+}
