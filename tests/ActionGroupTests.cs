@@ -19,10 +19,35 @@ namespace Program.Tests
 		const string LOCAL_SCOPE = "{ECB20E4E-1513-4EB2-8C29-F9D63A12A0CE}";
 		const BindingFlags PRIVATE = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+		/// <summary>
+		/// Runs fnStep; a message box it shows (an error) is closed, as no one is there to press OK,
+		/// and fails the test with its text.
+		/// </summary>
+		static void NoMessageBox(Action fnStep)
+		{
+			string strShown = null;
+			using (Timer oTimer = new Timer { Interval = 100 })
+			{
+				oTimer.Tick += delegate
+				{
+					foreach (Form oBox in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						strShown = (string)oBox.GetType().GetField("msgbox_text", PRIVATE)?.GetValue(oBox) ?? oBox.Text;
+						oBox.Close();
+					}
+				};
+				oTimer.Start();
+				fnStep();
+			}
+			Assert.Null(strShown);
+		}
+
 		static Form Dialog(string strGroup)
 		{
 			Type oType = typeof(ActionGroupClass).Assembly.GetType("FTDActionGroupCtrl.ActionCtrl");
-			return (Form)Activator.CreateInstance(oType, PRIVATE, null, new object[] { LOCAL_SCOPE, "Tests", 0, 0, strGroup }, null);
+			Form oDialog = null;
+			NoMessageBox(() => oDialog = (Form)Activator.CreateInstance(oType, PRIVATE, null, new object[] { LOCAL_SCOPE, "Tests", 0, 0, strGroup }, null));
+			return oDialog;
 		}
 
 		static T Field<T>(Form oDialog, string strName)
@@ -32,7 +57,7 @@ namespace Program.Tests
 
 		static void Click(Form oDialog, string strHandler)
 		{
-			oDialog.GetType().GetMethod(strHandler, PRIVATE).Invoke(oDialog, new object[] { null, EventArgs.Empty });
+			NoMessageBox(() => oDialog.GetType().GetMethod(strHandler, PRIVATE).Invoke(oDialog, new object[] { null, EventArgs.Empty }));
 		}
 
 		/// <summary>
@@ -62,10 +87,10 @@ namespace Program.Tests
 			{
 				Field<TextBox>(oDialog, "textBoxActionGroup").Text = strGroup;
 				TreeView oSource = Field<TreeView>(oDialog, "treeViewSource");
-				// Two of a system group's actions, not all (all would save the whole group instead).
-				TreeNode oSystem = oSource.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Nodes.Count > 2);
-				strChosen = new[] { oSystem.Nodes[0].FullPath, oSystem.Nodes[1].FullPath }.Select(s => s.Substring(s.IndexOf('\\') + 1)).OrderBy(s => s, StringComparer.Ordinal).ToArray();
-				Select(oSource, oSystem.Nodes[0], oSystem.Nodes[1]);
+				// One action of each of two system groups (a whole group would be saved as the group).
+				TreeNode[] oChosen = oSource.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Nodes.Count > 1).Take(2).Select(n => n.Nodes[0]).ToArray();
+				strChosen = oChosen.Select(n => n.Parent.Text + "\\" + n.Text).OrderBy(s => s, StringComparer.Ordinal).ToArray();
+				Select(oSource, oChosen);
 				Click(oDialog, "btnSrcDst_Click");
 				Click(oDialog, "OKButton_Click");
 			}
