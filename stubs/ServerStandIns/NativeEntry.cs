@@ -44,12 +44,20 @@ namespace ServerStandIns
 		/// The security stand-in for the scope (by its CLSID), as
 		/// Marshal.GetComInterfaceForObject(oSecurity, typeof(IRNASecurity)).
 		/// </summary>
-		private static IntPtr CreateSecurity(string strScopeCLSID) { throw new NotImplementedException(); }
+		private static IntPtr CreateSecurity(string strScopeCLSID)
+		{
+			return Marshal.GetComInterfaceForObject(Security.SecurityServer.ForScope(strScopeCLSID), typeof(SolviTo.Security.Interop.IRNASecurity));
+		}
 
 		/// <summary>
 		/// The memory stream stand-in, as Marshal.GetComInterfaceForObject(oStream, typeof(UCOMIStream)).
 		/// </summary>
-		private static IntPtr CreateStream(IntPtr hGlobal, bool fDeleteOnRelease) { throw new NotImplementedException(); }
+		private static IntPtr CreateStream(IntPtr hGlobal, bool fDeleteOnRelease)
+		{
+			if (IntPtr.Zero != hGlobal)
+				throw new NotImplementedException();
+			return Marshal.GetComInterfaceForObject(new HGlobalStream(), typeof(UCOMIStream));
+		}
 
 		/// <summary>
 		/// Runs fnCreate: S_OK and the interface pointer, or the HRESULT of what it threw and none.
