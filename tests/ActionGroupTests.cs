@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FTDActionGroupCtrl;
+using ServerStandIns;
 using ServerStandIns.Security;
 using SolviTo.Security.Interop;
 using Xunit;
@@ -81,7 +83,9 @@ namespace Program.Tests
 		[Fact]
 		public void NewGroupWithTwoActionsThenEditRemovesOne()
 		{
-			string strGroup = "Test group " + Guid.NewGuid().ToString("N");
+			// The stand-ins start afresh from their seed, which has two system groups of two actions.
+			StandInData.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInData.xml");
+			string strGroup = "Operators";
 			string[] strChosen;
 			using (Form oDialog = Dialog(""))
 			{
