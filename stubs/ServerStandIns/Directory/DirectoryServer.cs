@@ -49,7 +49,7 @@ namespace ServerStandIns.Directory
 				DirectoryNode oScope = m_listScopes.Find(o => String.Equals(o.Name, aNames[0], StringComparison.OrdinalIgnoreCase));
 				if (null == oScope)
 					throw NotFound(strADsPath);
-				DirectoryNode oNode = FindAccountObject(oScope, aNames) ?? Find(oScope, aNames.Skip(1), strADsPath);
+				DirectoryNode oNode = FindAccountObject(oScope, aNames, strADsPath) ?? Find(oScope, aNames.Skip(1), strADsPath);
 				return (oNode == oScope) ? new DirectoryScope(oNode) : new DirectoryObject(oNode);
 			}
 		}
@@ -88,11 +88,11 @@ namespace ServerStandIns.Directory
 		/// security server's account with that object ID, made on first use with the account's
 		/// SID (null for a product account); null for any other path.
 		/// </summary>
-		private static DirectoryNode FindAccountObject(DirectoryNode oScope, string[] aNames)
+		private static DirectoryNode FindAccountObject(DirectoryNode oScope, string[] aNames, string strADsPath)
 		{
 			if (5 != aNames.Length || "$System" != aNames[1] || "$UsersAndGroups" != aNames[2] || ("$Users" != aNames[3] && "$UserGroups" != aNames[3]))
 				return null;
-			DirectoryNode oContainer = Find(oScope, aNames.Skip(1).Take(3), String.Join("/", aNames));
+			DirectoryNode oContainer = Find(oScope, aNames.Skip(1).Take(3), strADsPath);
 			DirectoryNode oNode = oContainer.Child(aNames[4]);
 			if (null != oNode)
 				return oNode;
