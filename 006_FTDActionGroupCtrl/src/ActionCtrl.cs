@@ -1175,9 +1175,21 @@ namespace FTDActionGroupCtrl
         foreach(TreeNode tNode1 in this.treeViewDestination.Nodes[0].Nodes)
         {
           // SystemSource holds only groups that InitializeTree kept; a destination parent whose
-          // text is not a key there yields null and the Length check throws, which surfaces as an
-          // error message.
+          // text is not a key there shows no members, so the edited group's own actions of that
+          // system group are kept as they are.
           RNASecurityActionInfo[] CopyActs = (RNASecurityActionInfo[])SystemSource[tNode1.Text];
+          if(CopyActs == null)
+          {
+            CopyActs = iRNASecurityActionGroup.GetActionsFromGroup(m_ActionGroupName);
+            for(int k = 0; k < CopyActs.Length; k++)
+            {
+              if(CopyActs[k].bstrActionName.StartsWith(tNode1.Text + "\\"))
+              {
+                CopyAction(ref CopyActs[k], ref members);
+              }
+            }
+            continue;
+          }
           // When every member of a system group is selected (the group's entries include one extra
           // entry for the group itself, so the count is children plus one), only the group's own
           // entry is saved instead of each child.
