@@ -33,7 +33,7 @@ namespace DirConfigUtilityUI
 			public IntPtr uId;
 			public RECT rect;
 			public IntPtr hinst;
-			[MarshalAs(UnmanagedType.LPTStr)]
+			[MarshalAs(UnmanagedType.LPWStr)]
 			public string lpszText;
 			public uint lParam;
 		}
@@ -48,7 +48,7 @@ namespace DirConfigUtilityUI
 		private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, UInt32 lParam);
 
 		[DllImport("User32", SetLastError=true)]
-		private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, [MarshalAs(UnmanagedType.LPTStr)] string lpszText);
+		private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, [MarshalAs(UnmanagedType.LPWStr)] string lpszText);
 
 		[DllImport("User32", SetLastError=true)]
 		private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref TOOLINFO lParam);
