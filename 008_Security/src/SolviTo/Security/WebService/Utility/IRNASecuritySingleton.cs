@@ -34,9 +34,9 @@ namespace SolviTo.Security.WebService.Utility
 
       try
       {
-        // The returned HRESULT is ignored, so a failing call leaves rnaSecurity null and that null
-        // is cached for the process.
-        RnaCreateSecurity(RNA_GLOBAL_SCOPE_CLSID, out rnaSecurity);
+        // A failing HRESULT is raised as an exception so no null instance is returned.
+        int hr = RnaCreateSecurity(RNA_GLOBAL_SCOPE_CLSID, out rnaSecurity);
+        Marshal.ThrowExceptionForHR(hr);
       }
       catch(Exception e)
       {
