@@ -465,7 +465,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					Trace.WriteLine(e.Message+" hr = "+e.ErrorCode);
 					return FTDConfigErrors.enCriticalCOMError;
 				}
-				return FTDConfigErrors.enOK;
+				return enResult;
 			}
 			catch(COMException e)
 			{
