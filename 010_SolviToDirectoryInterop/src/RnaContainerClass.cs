@@ -365,6 +365,7 @@ namespace SolviTo.Directory.Interop {
         /// allocates both arrays with at least dwNumObjects slots. Out copies the filled entries
         /// back, and pResults holds a status per slot, aligned by index with pIDispObjects.
         /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void GetObjects([System.Runtime.InteropServices.InAttribute()] uint dwNumObjects, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IEnumString pIEnumNames, [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.LPArray, ArraySubType=System.Runtime.InteropServices.UnmanagedType.IDispatch)] object[] pIDispObjects, [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.LPArray)] uint[] pResults);
         
         /// <summary>
