@@ -88,10 +88,9 @@ namespace FTDPropertyGridControl
                             att[2] = new FTDCategories(category);
                         }
 
-                        // A schema property with no ValueType attribute makes type null here. The
-                        // resulting exception is caught by the general handler, and the remaining
-                        // properties are not built.
-                        switch( type.ToUpper())
+                        // A schema property with no ValueType attribute makes type null here. It is
+                        // then handled like an unknown type by the default case.
+                        switch( type == null ? "" : type.ToUpper())
                         {
                             case "VT_BSTR" :
                                 // Type.GetType("string") resolves only an assembly-qualified or
@@ -105,7 +104,7 @@ namespace FTDPropertyGridControl
                                 break;
                             case "VT_I4" :
                                 pd = new WriteablePropertyDescriptor(this, pD, att, name,
-                                                        null, System.Type.GetType("Int32"));
+                                                        null, System.Type.GetType("System.Int32"));
                                 break;
                             case "VT_BOOL":
                                 pd = new VTBOOLPropertyDescriptor(this, pD, att, name, null);
@@ -261,22 +260,16 @@ namespace FTDPropertyGridControl
 
             /// <summary>
             /// Puts the edited value into the property cache of the directory object. The parent's
-            /// SetInfo commits it. A failed Put is ignored, and the original value is then not
-            /// advanced.
+            /// SetInfo commits it. A failed Put is passed on to the caller, and the original value
+            /// is then not advanced.
             /// </summary>
             public void OnApply()
             {
-                try
-                {
-                    SolviTo.ActiveDS.Interop.IADs pADs = (SolviTo.ActiveDS.Interop.IADs)m_DirObj.NativeObject;
-                    pADs.Put(Name, m_CurrentValue);
-                    // After a successful Put, the applied value becomes the new baseline, so the
-                    // row no longer reads as changed.
-                    m_OriginalValue = m_CurrentValue;
-                }
-                catch
-                {
-                }
+                SolviTo.ActiveDS.Interop.IADs pADs = (SolviTo.ActiveDS.Interop.IADs)m_DirObj.NativeObject;
+                pADs.Put(Name, m_CurrentValue);
+                // After a successful Put, the applied value becomes the new baseline, so the
+                // row no longer reads as changed.
+                m_OriginalValue = m_CurrentValue;
             }
 
             public override string DisplayName
@@ -506,8 +499,8 @@ namespace FTDPropertyGridControl
 
         /// <summary>
         /// Returns 0 on success, the COM HRESULT on a COM failure, or E_FAIL (0x80004005) on any
-        /// other failure. Each descriptor is Put first, then one SetInfo commits all of them
-        /// together.
+        /// other failure. Each writable descriptor whose value changed is Put first, then one
+        /// SetInfo commits all of them together.
         /// </summary>
         public int OnApply()
         {
@@ -518,7 +511,8 @@ namespace FTDPropertyGridControl
                 // reported as a save error.
                 foreach (WriteablePropertyDescriptor pd in this.PropertyDescriptors)
                 {
-                    pd.OnApply();
+                    if (!pd.IsReadOnly && pd.ShouldSerializeValue(this))
+                        pd.OnApply();
                 }
                 SolviTo.ActiveDS.Interop.IADs p;
                 p = (SolviTo.ActiveDS.Interop.IADs) this.dirObj.NativeObject;
