@@ -184,18 +184,18 @@ namespace SecurityDescriptorEditor
                     oScope = null;
                 }
 
-                // Returning null tells the caller that there is no new value.
+                // Returning the original value tells the caller that there is no new value.
                 if(dialogResult == false)
-                    return null;
+                    return value;
 
                 return oRetObj;
             }
             catch(Exception ex) 
             { 
-                // Any failure ends with a null return and no message to the user. COM objects
-                // acquired before the failure are not released on this path.
-                ex.ToString(); 
-                return null;
+                // Any failure keeps the original value and shows the error. COM objects acquired
+                // before the failure are not released on this path.
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+                return value;
             }
         }
 
