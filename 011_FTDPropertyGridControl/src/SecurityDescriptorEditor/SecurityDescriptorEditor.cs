@@ -112,9 +112,9 @@ namespace SecurityDescriptorEditor
                     // Unlike GetScope, this check ignores case. Any id that is not the global one
                     // falls through to the local class id.
                     if(m_strScopeID.ToUpper().Equals(RNA_GLOBAL_SCOPE_OBJECTID.ToUpper()))
-                        RnaCreateSecurity(RNA_GLOBAL_SCOPE_CLASSID, out oIRNASecurity);
+                        Marshal.ThrowExceptionForHR(RnaCreateSecurity(RNA_GLOBAL_SCOPE_CLASSID, out oIRNASecurity));
                     else
-                        RnaCreateSecurity(RNA_LOCAL_SCOPE_CLASSID, out oIRNASecurity);
+                        Marshal.ThrowExceptionForHR(RnaCreateSecurity(RNA_LOCAL_SCOPE_CLASSID, out oIRNASecurity));
 
                     // The descriptor object is taken before the security object is released,
                     // because it is still needed after that release.
