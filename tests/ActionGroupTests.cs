@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using FTDActionGroupCtrl;
 using ServerStandIns;
 using ServerStandIns.Security;
@@ -111,6 +112,30 @@ namespace Program.Tests
 				Click(oDialog, "OKButton_Click");
 			}
 			Assert.Equal(strChosen.Where(s => s != strRemoved).ToArray(), Actions(strGroup));
+		}
+
+		[Fact]
+		public void GroupHoldingAnActionOfAHiddenSystemGroupIsSavedAgain()
+		{
+			// A system group whose name ends in "Security Code" is left out of the source tree.
+			XmlDocument oSeed = new XmlDocument();
+			oSeed.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInData.xml"));
+			XmlNode oSecurity = oSeed.DocumentElement["Security"];
+			XmlDocumentFragment oCodes = oSeed.CreateDocumentFragment();
+			oCodes.InnerXml = "<ActionGroup name=\"Panel Security Code\" resource=\"{5B0E3D52-7A1C-4F0B-9C1E-2D6A8F4B7C31}\"><Action id=\"1\" name=\"Enter\" /><Action id=\"2\" name=\"Change\" /></ActionGroup>";
+			oSecurity.InsertBefore(oCodes, oSecurity["Scope"]);
+			StandInData.Path = Path.Combine(Path.GetTempPath(), "ActionGroupTests-StandInData.xml");
+			oSeed.Save(StandInData.Path);
+
+			IRNASecurityActionGroupManagement oGroups = (IRNASecurityActionGroupManagement)((IRNASecurityProviders)SecurityServer.ForScope(LOCAL_SCOPE))
+				.GetActionProviderFromClassID(new Guid("{C83467EB-B9F9-4C87-9FEA-57062FA21F05}"));
+			oGroups.CreateActionGroup("Keypad");
+			oGroups.SetActionsInGroup("Keypad", new[] { new FTSecurityActionInfo { bstrResourceCLSID = "{5B0E3D52-7A1C-4F0B-9C1E-2D6A8F4B7C31}", nActionId = 1 } });
+			using (Form oDialog = Dialog("Keypad"))
+			{
+				Click(oDialog, "OKButton_Click");
+			}
+			Assert.Equal(new[] { "Panel Security Code\\Enter" }, Actions("Keypad"));
 		}
 	}
 }
