@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using System.Xml;
 using FTDPropertyGridControl;
 using ServerStandIns;
 using ServerStandIns.Directory;
@@ -20,10 +22,10 @@ namespace Program.Tests
 	{
 		const string GLOBAL_SCOPE_ID = "{C6D98580-B516-493A-B44B-BFA6554F26E5}";
 
-		static PropertyControl Control(string strPath)
+		static PropertyControl Control(string strPath, string strSeed = "StandInData.xml")
 		{
 			// The job writes into the directory: the stand-ins start afresh from their seed.
-			StandInData.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInData.xml");
+			StandInData.Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strSeed);
 			PropertyControl oControl = new PropertyControl();
 			oControl.FTDSchema = DirectoryServer.Schema;
 			oControl.ScopeId = GLOBAL_SCOPE_ID;
@@ -66,6 +68,25 @@ namespace Program.Tests
 			oProperties["Description"].SetValue(oEntry, "Bottling site");
 			Assert.Equal(0, oControl.OnApply());
 			Assert.Equal("Bottling site", ((IADs)DirectoryServer.Bind("RNA://$Global/Plant")).Get("Description"));
+		}
+
+		[Fact]
+		public void PropertyWithNoTypeIsShownAndOneWithNoValueStaysUnset()
+		{
+			XmlDocument oSeed = new XmlDocument();
+			oSeed.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInData.xml"));
+			((XmlElement)oSeed.SelectSingleNode("//Schema/Class[@Name='RnaArea']/Property[@Name='Description']")).RemoveAttribute("ValueType");
+			XmlNode oEnabled = oSeed.SelectSingleNode("//Object[@Name='Plant']/Property[@Name='Enabled']");
+			oEnabled.ParentNode.RemoveChild(oEnabled);
+			string strSeed = Path.Combine(Path.GetTempPath(), "PropertyGridTests-StandInData.xml");
+			oSeed.Save(strSeed);
+
+			PropertyControl oControl = null;
+			Assert.Empty(Answering(() => oControl = Control("RNA://$Global/Plant", strSeed)));
+			object oEntry = oControl.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+			TypeDescriptor.GetProperties(oEntry)["Description"].SetValue(oEntry, "Bottling site");
+			Assert.Equal(0, oControl.OnApply());
+			Assert.Throws<COMException>(() => ((IADs)DirectoryServer.Bind("RNA://$Global/Plant")).Get("Enabled"));
 		}
 
 		[Fact]
