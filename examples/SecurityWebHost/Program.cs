@@ -9,7 +9,7 @@ using SolviTo.Security.WebService.Utility;
 namespace SecurityWebHost
 {
 	/// <summary>
-	/// Does a web server's part for the security web application (008_Security/src): creates its
+	/// Does a web server's part for the security web application (Security/src): creates its
 	/// application domain, serves it one request, and reports what the application's start left.
 	/// Usage: SecurityWebHost.exe [application folder]
 	/// </summary>
@@ -17,7 +17,7 @@ namespace SecurityWebHost
 	{
 		static int Main(string[] args)
 		{
-			string strAppDir = (args.Length > 0) ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../008_Security/src");
+			string strAppDir = (args.Length > 0) ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Security/src");
 			Host oHost = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", Path.GetFullPath(strAppDir));
 			return oHost.ServeOneRequest() ? 0 : 1;
 		}
