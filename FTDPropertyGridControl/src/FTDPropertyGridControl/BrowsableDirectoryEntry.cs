@@ -43,27 +43,27 @@ namespace FTDPropertyGridControl
                 SolviTo.Directory.Interop.IEnumFTDProperties oEnum =
                     (SolviTo.Directory.Interop.IEnumFTDProperties)(object)oClassSchema._NewEnumFTDProperties;
                 SolviTo.Directory.Interop.FTDProperty[] prop = new SolviTo.Directory.Interop.FTDProperty[1];
-                uint dummy1;
+                uint nFetched;
 
-                oEnum.Next( 1, prop, out dummy1);
+                oEnum.Next( 1, prop, out nFetched);
                 WriteablePropertyDescriptor pd = null;
-                while (dummy1 > 0)
+                while (nFetched > 0)
                 {
                     // Each schema property is wrapped so that its attributes and localized
                     // resource strings can be read by name.
-                    IFTDPropertyWrapper pD = new IFTDPropertyWrapper(prop[ 0]);
-                    if( pD != null)
+                    IFTDPropertyWrapper propSchema = new IFTDPropertyWrapper(prop[ 0]);
+                    if( propSchema != null)
                     {
-                        string name = pD.get_Attribute(DefaultPropertyName);
-                        string type = pD.get_Attribute("ValueType");
-                        string readonlyAttrib = pD.get_Attribute("ReadOnly");
-                        string hidden = pD.get_Attribute("Hidden");
+                        string name = propSchema.get_Attribute(DefaultPropertyName);
+                        string type = propSchema.get_Attribute("ValueType");
+                        string readonlyAttrib = propSchema.get_Attribute("ReadOnly");
+                        string hidden = propSchema.get_Attribute("Hidden");
                         // A localized category is preferred. The raw schema attribute is used only
                         // when no resource string exists.
-                        string category = pD.get_ResourceStringExt("Category");
+                        string category = propSchema.get_ResourceStringExt("Category");
                         if( category == null)
                         {
-                            category = pD.get_Attribute("Category");
+                            category = propSchema.get_Attribute("Category");
                         }
 
                         // Defaults are writable, visible and an empty category. Slots 0 to 2 are
@@ -96,26 +96,26 @@ namespace FTDPropertyGridControl
                                 // Type.GetType("string") resolves only an assembly-qualified or
                                 // namespace-qualified name, so it returns null here. The
                                 // descriptor then takes its type from the current value.
-                                pd = new WriteablePropertyDescriptor(this, pD, att, name,
+                                pd = new WriteablePropertyDescriptor(this, propSchema, att, name,
                                                         null, System.Type.GetType("string"));
                                 break;
                             case "VT_I2" :
-                                pd = new VTI2PropertyDescriptor(this, pD, att, name, null);
+                                pd = new VTI2PropertyDescriptor(this, propSchema, att, name, null);
                                 break;
                             case "VT_I4" :
-                                pd = new WriteablePropertyDescriptor(this, pD, att, name,
+                                pd = new WriteablePropertyDescriptor(this, propSchema, att, name,
                                                         null, System.Type.GetType("System.Int32"));
                                 break;
                             case "VT_BOOL":
-                                pd = new VTBOOLPropertyDescriptor(this, pD, att, name, null);
+                                pd = new VTBOOLPropertyDescriptor(this, propSchema, att, name, null);
                                 break;
                             // VT_UNKNOWN properties are treated as security descriptors and get
                             // the security editor row.
                             case "VT_UNKNOWN":
-                                pd = new SecurityDescPropertyDescriptor(this, pD, att, name, null);
+                                pd = new SecurityDescPropertyDescriptor(this, propSchema, att, name, null);
                                 break;
                             default:
-                                pd = new WriteablePropertyDescriptor(this, pD, att, name, null, null);
+                                pd = new WriteablePropertyDescriptor(this, propSchema, att, name, null, null);
                                 break;
                         }
                         if (pd != null)
@@ -124,7 +124,7 @@ namespace FTDPropertyGridControl
 
                     // The next property is fetched before the loop condition is tested again, so a
                     // zero count stops the loop.
-                    oEnum.Next(1, prop, out dummy1);
+                    oEnum.Next(1, prop, out nFetched);
                 }
                 // The enumerator is released as soon as the loop finishes. It is not released when
                 // an exception escapes the loop.
