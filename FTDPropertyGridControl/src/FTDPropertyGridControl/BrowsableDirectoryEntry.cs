@@ -41,7 +41,7 @@ namespace FTDPropertyGridControl
                 // The schema's property enumerator is walked one item at a time. A fetched count
                 // of zero ends the loop.
                 SolviTo.Directory.Interop.IEnumFTDProperties oEnum =
-                    (SolviTo.Directory.Interop.IEnumFTDProperties)(object)oClassSchema._NewEnumFTDProperties;
+                    (SolviTo.Directory.Interop.IEnumFTDProperties)oClassSchema._NewEnumFTDProperties;
                 SolviTo.Directory.Interop.FTDProperty[] prop = new SolviTo.Directory.Interop.FTDProperty[1];
                 uint nFetched;
 
@@ -388,8 +388,7 @@ namespace FTDPropertyGridControl
                     if (null != m_Type)
                         return m_Type;
 
-                    string str = " ";
-                    return str.GetType();
+                    return typeof(string);
                 }
             }
             #endregion
@@ -688,7 +687,7 @@ namespace FTDPropertyGridControl
                         {
                             try
                             {
-                                ret = (bool)Convert.ToBoolean(value);
+                                ret = Convert.ToBoolean(value);
                             }
                             catch
                             {
@@ -969,7 +968,7 @@ namespace FTDPropertyGridControl
                                 // This fallback also handles non-string values, such as the
                                 // decimal from the up-down editor. Values outside the Int16 range
                                 // throw, and ret stays null.
-                                ret = (Int16)Convert.ToInt16(value);
+                                ret = Convert.ToInt16(value);
                             }
                             catch
                             {
@@ -1180,10 +1179,7 @@ namespace FTDPropertyGridControl
                         // The resource manager is created once and shared by all instances.
                         resources = new ResourceManager("FTDPropGridCtrl.Resources.ftdPropGridCtrl", Assembly.GetExecutingAssembly());
                     }
-                    string str = resources.GetString("Configure Security");
-
-                    object ret = str;
-                    return ret;
+                    return resources.GetString("Configure Security");
                 }
             }
             #endregion
