@@ -522,11 +522,11 @@ namespace FTDPropertyGridControl
                 error = ce.ErrorCode;
                 // Specific directory error codes map to the security and read-only messages.
                 // Anything else is shown as a generic save error.
-                if (ce.ErrorCode == unchecked((int)0x80042062))
+                if (ce.ErrorCode == SolviTo.Directory.Interop.FTDConstants.RNA_E_ACCESSDENIED)
                 {
                     ErrorReport.Display("SecurityErr");
                 }
-                else if (ce.ErrorCode == unchecked((int)0x80042034))
+                else if (ce.ErrorCode == SolviTo.Directory.Interop.FTDConstants.RNA_E_MULTIPLEXORINREADONLYMODE)
                 {
                     ErrorReport.Display("SaveErr ReadOnly");
                 }
