@@ -244,32 +244,32 @@ namespace FTDPropertyGridControl
         private void SetSplitterRatio(double dRatio)
         {
             //Get the type info for hte internal PropertyGridView type
-	        FieldInfo propField = typeof(PropertyGrid).GetField("gridView", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+	        FieldInfo gridViewField = typeof(PropertyGrid).GetField("gridView", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
             // Reflection on private PropertyGrid fields. Each lookup is checked for null so that a
             // framework with other field names simply skips the tweak.
-            if (propField != null)
+            if (gridViewField != null)
             {
-                Type t = propField.FieldType;
+                Type t = gridViewField.FieldType;
                 //GetValue from the System.Windows.Form.PropertyGrid to the gridView field (gets the instance of the PropertyGridView control)
-                object view = propField.GetValue(PropertyGrid1);
+                object view = gridViewField.GetValue(PropertyGrid1);
                 //Make sure the value of the propertyGirdView object is not null before we proceed
                 if (view != null)
                 {
                     // Get the labelWidth field from internal PropertyGirdView Control
-                    FieldInfo propField1 = view.GetType().GetField("labelWidth", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                    FieldInfo labelWidthField = view.GetType().GetField("labelWidth", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
                     int nWidth;
-                    if (propField1 != null)
+                    if (labelWidthField != null)
                     {
                         // Use Instance of a Property grid view, we can get the width of usercontrol
                         // property grid is anchored at Full.
                         nWidth = (int)(this.Width / dRatio);
-                        propField1.SetValue(view, nWidth);
+                        labelWidthField.SetValue(view, nWidth);
                     }
 
-                    FieldInfo propField2 = view.GetType().GetField("labelRatio", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-                    if (propField2 != null)
+                    FieldInfo labelRatioField = view.GetType().GetField("labelRatio", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                    if (labelRatioField != null)
                     {
-                        propField2.SetValue(view, dRatio);
+                        labelRatioField.SetValue(view, dRatio);
                     }
                 }
             }
