@@ -11,14 +11,14 @@ namespace FTDPropertyGridControl{
 		/// <summary>
 		/// Owns this COM reference. Dispose(true) releases it.
 		/// </summary>
-		private IFTDProperty IFTProperty;
+		private IFTDProperty m_iProperty;
 
 		/// <summary>
 		/// Required for this wrapper.
 		/// </summary>
         public IFTDPropertyWrapper(IFTDProperty iFTDProperty)
         {
-            IFTProperty = iFTDProperty;
+            m_iProperty = iFTDProperty;
         }
 
 		/// <summary>
@@ -30,7 +30,7 @@ namespace FTDPropertyGridControl{
             // null as "not available".
             try
 			{
-				return IFTProperty.get_ResourceStringExt(propertyName);
+				return m_iProperty.get_ResourceStringExt(propertyName);
 			}
 			catch(Exception)
 			{
@@ -45,7 +45,7 @@ namespace FTDPropertyGridControl{
         {
 			try
 			{
-				return IFTProperty.get_Attribute(attributeName);
+				return m_iProperty.get_Attribute(attributeName);
 			}
 			catch
 			{
@@ -63,10 +63,10 @@ namespace FTDPropertyGridControl{
 			// because the field is nulled after release.
 			if (bDisposing)
 			{
-                if(IFTProperty != null)
+                if(m_iProperty != null)
                 {
-                    Marshal.ReleaseComObject(IFTProperty);
-				    IFTProperty = null;
+                    Marshal.ReleaseComObject(m_iProperty);
+				    m_iProperty = null;
                 }
 			}
         }
