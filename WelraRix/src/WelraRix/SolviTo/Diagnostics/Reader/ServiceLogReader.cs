@@ -34,7 +34,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
         /// <param name="item">record to be filtered</param>
         /// <param name="strFilter">filter to be applied</param>
         /// <returns>true if record passes filter, false otherwise</returns>
-        bool ApplyFilter(IRNADiagnosticLogItemEx item, string strFilter, int userLocalID)
+        bool ApplyFilter(IRNADiagnosticLogItemEx item, string strFilter, int userLCID)
         {
             bool bRetVal = true; // assume they pass
             DataRow[] rows = null;
@@ -50,7 +50,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                 Type[] paramTypes = { typeof(string), typeof(string), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string) };
 
                 item.ExtendedParameterCount(out nParams);
-                object[] kvp = new object[(nParams + 9)];
+                object[] rowValues = new object[(nParams + 9)];
 
                 for (int i = 0; i < 9; i++)
                 {
@@ -62,12 +62,12 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                         IErrorInfo errinfo = (IErrorInfo)item;
 
                         CultureInfo oldCI = Thread.CurrentThread.CurrentCulture;
-                        Thread.CurrentThread.CurrentCulture = new CultureInfo(userLocalID);
+                        Thread.CurrentThread.CurrentCulture = new CultureInfo(userLCID);
                         string desc;
                         errinfo.GetDescription(out desc);
                         Thread.CurrentThread.CurrentCulture = oldCI;
 
-                        kvp[6] = desc;
+                        rowValues[6] = desc;
 
 
                     }
@@ -75,7 +75,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                     {
                         object val;
                         item.GetParam(paramNames[i], out val);
-                        kvp[i] = val;
+                        rowValues[i] = val;
                     }
                 }
 
@@ -88,7 +88,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                     if (parmObject == null)
                     {
                         tbl.Columns.Add(paramName, typeof(string));
-                        kvp[9 + i] = 0;
+                        rowValues[9 + i] = 0;
                     }
                     else
                     {
@@ -97,10 +97,10 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                         else
                             tbl.Columns.Add(paramName, typeof(string));
 
-                        kvp[9 + i] = parmObject;
+                        rowValues[9 + i] = parmObject;
                     }
                 }
-                tbl.Rows.Add(kvp);
+                tbl.Rows.Add(rowValues);
 
                 try
                 {
@@ -121,14 +121,14 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
                     if (objChild == null)
                         bRetVal = false;
                     else
-                        bRetVal = ApplyFilter((IRNADiagnosticLogItemEx)objChild, strFilter, userLocalID);
+                        bRetVal = ApplyFilter((IRNADiagnosticLogItemEx)objChild, strFilter, userLCID);
                 }
             }
 
             return (bRetVal);
         }
 
-        IRNADiagnosticLogItemEx CreateLogItem(string strFilter, EventLogEntry entry, int userLocalID)
+        IRNADiagnosticLogItemEx CreateLogItem(string strFilter, EventLogEntry entry, int userLCID)
         {
             IRNADiagnosticLogItemEx itemRNA = new RNADiagnosticLogItemClass();
             IPersistStreamInit persistStream = (IPersistStreamInit)itemRNA;
@@ -140,7 +140,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
             stream.Seek(0, 0, (IntPtr)0);
             persistStream.Load((WelraRix.SolviTo.Diagnostics.PIA.IStream)stream);
 
-            if (ApplyFilter(itemRNA, strFilter, userLocalID) == false)
+            if (ApplyFilter(itemRNA, strFilter, userLCID) == false)
             {
                 itemRNA = null;
             }
