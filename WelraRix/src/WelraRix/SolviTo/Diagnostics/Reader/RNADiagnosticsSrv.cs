@@ -40,10 +40,8 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
         {
             /*Looking at the current trend there should be a shift from binary network transfers to
              * http network transfers */
-            string strType = "http";
-
             return string.Format("{0}://{1}:{2}/SolviToLogReader",
-                strType,
+                "http",
                 Machine,
                 strPort);
         }
@@ -155,7 +153,7 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
 				new BinaryClientFormatterSinkProvider();
 
 			IDictionary propsChannel = new Hashtable();
-			propsChannel["port"] = (int)MachineSettings.ReadPort;
+			propsChannel["port"] = MachineSettings.ReadPort;
 
 			HttpChannel channPort = new HttpChannel(
 				propsChannel,
