@@ -29,8 +29,8 @@ namespace SolviTo.Security.WebService.Utility
       {
         // Retrieve the SolviTo Authentication Provider Interface by using the CLSID of the 
         // SolviTo Authentication Provider.
-        IRNASecurity secure = IRNASecuritySingleton.Instance;
-        IRNASecurityProviders provs = secure as IRNASecurityProviders;
+        IRNASecurity rnaSecurity = IRNASecuritySingleton.Instance;
+        IRNASecurityProviders provs = rnaSecurity as IRNASecurityProviders;
         Guid clsid = new Guid(FTS_SOLVITO_AUTHENTICATION_PROV_CLSID);
         // The provider is obtained through the shared security instance, so that singleton is
         // created first if it does not exist yet.
