@@ -509,16 +509,16 @@ namespace FTDActionGroupCtrl
               strChildName = strName.Remove(0, index+1);
             }
             bool bFound = false;
-            TreeNode tNode2 = null;
+            TreeNode destParentNode = null;
             
             //search to the Destination Action Member TreeNodes for the Parent of 
             //the action member is been inserted.
-            foreach (TreeNode tNode1 in this.treeViewDestination.Nodes[0].Nodes)
+            foreach (TreeNode destNode in this.treeViewDestination.Nodes[0].Nodes)
             {
-              if(tNode1.Text == strParentName)
+              if(destNode.Text == strParentName)
               {
                 bFound = true;
-                tNode2 = tNode1;
+                destParentNode = destNode;
                 break;
               }
             }
@@ -543,14 +543,14 @@ namespace FTDActionGroupCtrl
               {
                 //if not
                 //create the child node in the Destination Action Member TreeView
-                tNode2 = this.treeViewDestination.Nodes[0].Nodes.Add(strParentName);
-                tNode2.ImageIndex = 0;
-                tNode2.SelectedImageIndex = 0;
+                destParentNode = this.treeViewDestination.Nodes[0].Nodes.Add(strParentName);
+                destParentNode.ImageIndex = 0;
+                destParentNode.SelectedImageIndex = 0;
               }
             }
 
             //Add the child node in the Destination Action Member TreeView
-            AddChildNodeToTree(strChildName, strParentName, tNode2);
+            AddChildNodeToTree(strChildName, strParentName, destParentNode);
 
             //Delete Empty nodes from Source TreeNode
             //because Empty nodes have been copied to Destination TreeViewt
@@ -599,27 +599,27 @@ namespace FTDActionGroupCtrl
     ///       Parent node name
     ///     </para>
     /// </param>
-    /// <param name="tNode" type="TreeNode">
+    /// <param name="destParentNode" type="TreeNode">
     ///     <para>
     ///       parent node object
     ///     </para>
     /// </param>
-    private void AddChildNodeToTree(string child, string parent, TreeNode tNode)
+    private void AddChildNodeToTree(string child, string parent, TreeNode destParentNode)
     {
       if(child != string.Empty)
       {
-        foreach(TreeNode tNode1 in this.treeViewSource.Nodes[0].Nodes)
+        foreach(TreeNode srcParentNode in this.treeViewSource.Nodes[0].Nodes)
         {
           //if match the parent
-          if(tNode1.Text == parent)
+          if(srcParentNode.Text == parent)
           {
-            foreach(TreeNode tNode2 in tNode1.Nodes)
+            foreach(TreeNode srcChildNode in srcParentNode.Nodes)
             {
-              if(tNode2.Text == child)
+              if(srcChildNode.Text == child)
               {
-                TreeNode cNode = tNode2;
-                tNode2.Remove();
-                tNode.Nodes.Add(cNode);
+                TreeNode cNode = srcChildNode;
+                srcChildNode.Remove();
+                destParentNode.Nodes.Add(cNode);
                 break;
               }
             }
@@ -1172,18 +1172,18 @@ namespace FTDActionGroupCtrl
         
         ArrayList members = new ArrayList();
         //For each parent node in Destination
-        foreach(TreeNode tNode1 in this.treeViewDestination.Nodes[0].Nodes)
+        foreach(TreeNode destParentNode in this.treeViewDestination.Nodes[0].Nodes)
         {
           // SystemSource holds only groups that InitializeTree kept; a destination parent whose
           // text is not a key there shows no members, so the edited group's own actions of that
           // system group are kept as they are.
-          RNASecurityActionInfo[] CopyActs = (RNASecurityActionInfo[])SystemSource[tNode1.Text];
+          RNASecurityActionInfo[] CopyActs = (RNASecurityActionInfo[])SystemSource[destParentNode.Text];
           if(CopyActs == null)
           {
             CopyActs = iRNASecurityActionGroup.GetActionsFromGroup(m_ActionGroupName);
             for(int k = 0; k < CopyActs.Length; k++)
             {
-              if(CopyActs[k].bstrActionName.StartsWith(tNode1.Text + "\\"))
+              if(CopyActs[k].bstrActionName.StartsWith(destParentNode.Text + "\\"))
               {
                 CopyAction(ref CopyActs[k], ref members);
               }
@@ -1193,9 +1193,9 @@ namespace FTDActionGroupCtrl
           // When every member of a system group is selected (the group's entries include one extra
           // entry for the group itself, so the count is children plus one), only the group's own
           // entry is saved instead of each child.
-          if((CopyActs.Length == (tNode1.Nodes.Count + 1)))
+          if((CopyActs.Length == (destParentNode.Nodes.Count + 1)))
           {
-            int nIndex = this.Find(ref CopyActs, tNode1.Text);
+            int nIndex = this.Find(ref CopyActs, destParentNode.Text);
             if(nIndex >=0 && nIndex < CopyActs.Length)
             {
               CopyAction(ref CopyActs[nIndex], ref members);
@@ -1204,9 +1204,9 @@ namespace FTDActionGroupCtrl
           else
           {
             //For each child node in Destination
-            foreach(TreeNode tNode2 in tNode1.Nodes)
+            foreach(TreeNode destChildNode in destParentNode.Nodes)
             {
-              string strName = tNode1.Text + "\\" + tNode2.Text;
+              string strName = destParentNode.Text + "\\" + destChildNode.Text;
               int nIndex = this.Find(ref CopyActs, strName);
 
               //Search its Action ID from original system Action Group
