@@ -957,14 +957,14 @@ namespace FTDActionGroupCtrl
         //get the selected node name exclude the action group name
         ArrayList SelNodes = this.treeViewDestination.SelectedNodes;
         ArrayList SelNames = new ArrayList();
-        bool bRetVal = false;
+        bool bGroupRootSelected = false;
 
         foreach(TreeNode tNode in SelNodes)
         {
           //the Action group cannot be removed from Destination tree
           if(tNode.FullPath == textBoxActionGroup.Text)
           {
-            bRetVal = true;
+            bGroupRootSelected = true;
             break;
           }
           string strParent = tNode.Text;
@@ -979,7 +979,7 @@ namespace FTDActionGroupCtrl
           SelNames.Add(strParent);
         }
 
-        if(bRetVal == true)
+        if(bGroupRootSelected == true)
         {
           return;
         }
