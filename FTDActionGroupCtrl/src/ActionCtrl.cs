@@ -369,7 +369,7 @@ namespace FTDActionGroupCtrl
         Guid actionProvGuid = new Guid(FTS_SOLVITO_ACTION_PROV_CLSID);
         // The action provider is looked up by the fixed class id; if it is null, the group
         // management interface stays null and the tree is left with only its root.
-        iActionProvider = (IRNASecurityActionProvider)iProviders.GetActionProviderFromClassID(actionProvGuid);
+        iActionProvider = iProviders.GetActionProviderFromClassID(actionProvGuid);
 
         if( iActionProvider != null)
         {
