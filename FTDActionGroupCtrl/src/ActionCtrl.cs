@@ -47,7 +47,7 @@ namespace FTDActionGroupCtrl
 
     /// <summary>
     /// Performs initialization of the newly instantiated object. Instantiated by the application calling the control.
-    /// Ch01. Display a Dialog to Create or Edit ActionGroup
+    /// Display a Dialog to Create or Edit ActionGroup
     /// </summary>
     /// <param name="scopeCLSID">Security scope Id</param>
     /// <param name="sAppName">Application name</param>
@@ -629,7 +629,7 @@ namespace FTDActionGroupCtrl
     }
 
     /// <summary>
-    /// Ch04. Adjust Dialog for the new window size
+    /// Adjust Dialog for the new window size
     /// </summary>
     private void ActionCtrl_Resize(object sender, System.EventArgs e)
     {
