@@ -1151,29 +1151,29 @@ namespace FtdConfigurationWizard
 		{
             FTTraceHelper.FTTrace.TRACEENTRY();
 
-            bool m_bLogonRight = false;
-            bool m_bServiceRight = false;
-            bool m_bBatchRight = false;
-            bool m_bInteractiveRight = false;
-            bool m_bDenyInteractiveRight = false;
+            bool bIsWindowsAdminMember = false;
+            bool bFTUserMembers = false;
+            bool bWindowsUserMembers = false;
+            bool bFTGroupMembers = false;
+            bool bWindowsGroupMembers = false;
 
             // The current rights of the administrators group are passed to the login screen before
             // it is created.
             m_oConfigurationClass.AdminGroupContents(
-                out m_bLogonRight,
-                out m_bServiceRight,
-                out m_bBatchRight,
-                out m_bInteractiveRight,
-                out m_bDenyInteractiveRight);
+                out bIsWindowsAdminMember,
+                out bFTUserMembers,
+                out bWindowsUserMembers,
+                out bFTGroupMembers,
+                out bWindowsGroupMembers);
 
             m_oLoginStep = new LoginStep();
 
             m_oLoginStep.SetFTAdministratorsContents(
-                m_bLogonRight,
-                m_bServiceRight,
-                m_bBatchRight,
-                m_bInteractiveRight,
-                m_bDenyInteractiveRight);
+                bIsWindowsAdminMember,
+                bFTUserMembers,
+                bWindowsUserMembers,
+                bFTGroupMembers,
+                bWindowsGroupMembers);
 
             if (bCreate)
 			{
