@@ -2297,14 +2297,14 @@ namespace FtdConfigurationWizard
             try
             {
                 bUserExists = false;
-                XmlDocument m_xoConfig = new XmlDocument();
+                XmlDocument xoConfig = new XmlDocument();
                 // With no resolver, external entities and DTDs in the file are not fetched while
                 // loading.
-                m_xoConfig.XmlResolver = null;
+                xoConfig.XmlResolver = null;
                 try
                 {
-                    m_xoConfig.Load(CONFIGURATION_FILE_NAME);
-                    XmlNode node = m_xoConfig.SelectSingleNode("Configuration");
+                    xoConfig.Load(CONFIGURATION_FILE_NAME);
+                    XmlNode node = xoConfig.SelectSingleNode("Configuration");
                     XmlElement configElement = node as XmlElement;
                     string userExist = configElement.GetAttribute("UserExist");
                     // Any value other than "0" counts as an existing user.
@@ -2327,7 +2327,7 @@ namespace FtdConfigurationWizard
                 }
                 try
                 {
-                    m_xoConfig.LoadXml(CONFIGURATION_FILE_TEXT);
+                    xoConfig.LoadXml(CONFIGURATION_FILE_TEXT);
                 }
                 catch (Exception loadXmlEx)
                 {
@@ -2337,7 +2337,7 @@ namespace FtdConfigurationWizard
                 }
                 try
                 {
-                    m_xoConfig.Save( CONFIGURATION_FILE_NAME );
+                    xoConfig.Save( CONFIGURATION_FILE_NAME );
                 }
                 catch( Exception saveEx )
                 {
