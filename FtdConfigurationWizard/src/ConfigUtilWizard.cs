@@ -2266,22 +2266,22 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();      
 			// Both the MSXML 3 version list and the MSXML 4 class key must be present under HKLM.
 			// Otherwise the load handler reports the error and terminates.
-			using (Microsoft.Win32.RegistryKey	regKey	= Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML3_REGISTRY_KEY))
+			using (Microsoft.Win32.RegistryKey	msxml3Key	= Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML3_REGISTRY_KEY))
 			{
-				if (regKey == null)
+				if (msxml3Key == null)
 				{
 					return false;
 				}
 
-				object	verKey	= regKey.GetValue("3.0");
+				object	verKey	= msxml3Key.GetValue("3.0");
 				if (verKey == null)
 				{
 					return false;
 				}
 
-				using (Microsoft.Win32.RegistryKey	regKey3 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML4_REGISTRY_KEY))
+				using (Microsoft.Win32.RegistryKey	msxml4Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML4_REGISTRY_KEY))
 				{
-					if (regKey3 != null)
+					if (msxml4Key != null)
 					{
 						return true;
 					}
