@@ -735,8 +735,8 @@ namespace FtdConfigurationWizard
             {
                 string strExeFileName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
                 IRnaAdminLdr rnaLdr = (IRnaAdminLdr)new RnaAdminLdrClass();
-                ConfigurationResClass ocResClass = new ConfigurationResClass();
-                string strProductName = ocResClass.GetResourceString("IDS_APP_NAME");
+                ConfigurationResClass oResClass = new ConfigurationResClass();
+                string strProductName = oResClass.GetResourceString("IDS_APP_NAME");
                 bool fIsAdmin = rnaLdr.CheckIfAdmin(strExeFileName, strProductName, null, false);
                 if (!fIsAdmin)
                 {
@@ -758,8 +758,8 @@ namespace FtdConfigurationWizard
             // terminal client, and shows an error box instead.
             if (!IsRunningOnConsole())
             {
-                DisplayConfigError deOcError = new DisplayConfigError();
-                deOcError.DisplayMessageBox("IDS_FTD_CONFIG_UTILITY_TITLE",
+                DisplayConfigError oDisplayError = new DisplayConfigError();
+                oDisplayError.DisplayMessageBox("IDS_FTD_CONFIG_UTILITY_TITLE",
                   "IDS_TERMINAL_CLIENT_NOT_SUPPORTED",
                   (short)MessageBoxIcon.Error);
 
@@ -2158,10 +2158,10 @@ namespace FtdConfigurationWizard
 					strComputer		= null;
 
 					ObjectQuery		oQuery	= new ObjectQuery("select * from Win32_ComputerSystem");
-					ManagementObjectSearcher		oOMS	= new ManagementObjectSearcher(oQuery);
+					ManagementObjectSearcher		oSearcher	= new ManagementObjectSearcher(oQuery);
 					// The last row wins. If the query returns no rows, strComputer stays null,
 					// ToUpper throws, and the catch returns null.
-					foreach (ManagementObject oMO in oOMS.Get())
+					foreach (ManagementObject oMO in oSearcher.Get())
 					{
 						strComputer		= (string)oMO["Name"];
 					}
