@@ -174,8 +174,8 @@ namespace SilentFTDCW
                 ResourceManager resources = new ResourceManager("SilentFTDCW.Resource1", Assembly.GetExecutingAssembly());
 
                 string productName = resources.GetString("IDAS_APP_NAME");
-                bool abExeStarted = loader.CheckIfAdmin(strEXEName, productName, null, false);
-                if (!abExeStarted)
+                bool bIsAdmin = loader.CheckIfAdmin(strEXEName, productName, null, false);
+                if (!bIsAdmin)
                     return ;
             }
             catch(Exception)
