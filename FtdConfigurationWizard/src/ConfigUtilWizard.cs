@@ -1124,7 +1124,7 @@ namespace FtdConfigurationWizard
 
 						DestroySummaryControl();
                         // Security is uninitialized before Close() so that device management is released.
-						UnitializeSecurity();
+						UninitializeSecurity();
                         
 						Close();
 					}
@@ -1867,7 +1867,7 @@ namespace FtdConfigurationWizard
 			else if ( FtdConfigurationSteps.enSummary == m_nCurrentActiveItem )
 			{
                 DestroySummaryControl();
-                UnitializeSecurity();
+                UninitializeSecurity();
                 Close();
 			}
 			else
@@ -1908,7 +1908,7 @@ namespace FtdConfigurationWizard
 				// eg. during opening up network security.
 				if (1 < (uint)m_nCurrentActiveItem)
 				{
-					UnitializeSecurity();
+					UninitializeSecurity();
 				}
 					
 				Close();
@@ -2419,7 +2419,7 @@ namespace FtdConfigurationWizard
 
 				FTD_SCOPE_INFO oInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				m_oConfigurationClass.InitializeForCurrentScope(oInfo.m_strGUID, this);
-                // Logging is started after the scope is initialized. UnitializeSecurity finalizes
+                // Logging is started after the scope is initialized. UninitializeSecurity finalizes
                 // logging before uninitializing the scope.
                 m_oConfigurationClass.LoggingInitialize();
  
@@ -3330,7 +3330,7 @@ namespace FtdConfigurationWizard
 			return FTDConfigErrors.enOK;
 		}
 
-		private FTDConfigErrors UnitializeSecurity()
+		private FTDConfigErrors UninitializeSecurity()
 		{
 			try 
 			{
