@@ -2471,10 +2471,10 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{				
-				IFTDVersionVerification iVerfication = (IFTDVersionVerification) m_oConfigurationClass;
+				IFTDVersionVerification iVerification = (IFTDVersionVerification) m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
-				FTDConfigErrors nResult = iVerfication.RunVerification(oScopeInfo.m_strGUID);
+				FTDConfigErrors nResult = iVerification.RunVerification(oScopeInfo.m_strGUID);
 
 				return nResult;
 			}
