@@ -2409,7 +2409,7 @@ namespace FtdConfigurationWizard
 			{
 				FTDConfigurationClassConstruct(); 
 
-				IEnumFTDScopesCLSID oEnumStart = (IEnumFTDScopesCLSID)m_oConfigurationClass;
+				IEnumFTDScopesCLSID oEnumStart = m_oConfigurationClass;
 
 				// The enumerator is reset and its current entry is taken as the first scope, the
 				// network one. FtdSecurityInitForLocal later advances this same enumerator to
@@ -2471,7 +2471,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{				
-				IFTDVersionVerification iVerification = (IFTDVersionVerification) m_oConfigurationClass;
+				IFTDVersionVerification iVerification = m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				FTDConfigErrors nResult = iVerification.RunVerification(oScopeInfo.m_strGUID);
@@ -2499,7 +2499,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				m_iSwitchToLocal					= (ISwitchDirectoryServer) m_oConfigurationClass;
+				m_iSwitchToLocal					= m_oConfigurationClass;
 			
 				if (null == m_iSwitchToLocal) 
 				{
@@ -2537,7 +2537,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				m_iLoginUser			= (IFTDLoginUser)m_oConfigurationClass;
+				m_iLoginUser			= m_oConfigurationClass;
 
 				if (null == m_iLoginUser) 
 				{
@@ -2598,7 +2598,7 @@ namespace FtdConfigurationWizard
 				if (null == m_iLoginUser) 
 				{
 					// Try to get min length security policy from FTD
-					m_iLoginUser = (IFTDLoginUser)m_oConfigurationClass;
+					m_iLoginUser = m_oConfigurationClass;
 
 					if (null == m_iLoginUser) 
 					{
@@ -2809,7 +2809,7 @@ namespace FtdConfigurationWizard
             try 
 			{
 				FTDConfigErrors	nConfigErr;				
-				m_iComputerAccounts			= (IFTDComputer) m_oConfigurationClass;
+				m_iComputerAccounts			= m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo	= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				nConfigErr					= m_iComputerAccounts.InitializeFTDComputer(oScopeInfo.m_strGUID);
@@ -2934,7 +2934,7 @@ namespace FtdConfigurationWizard
 					}
 				}
 
-				m_iSettings = (IFTDConfigureFTDSecuritySettings)m_oConfigurationClass;
+				m_iSettings = m_oConfigurationClass;
 				
 				if (null == m_iSettings) 
 				{
@@ -3037,7 +3037,7 @@ namespace FtdConfigurationWizard
 				{
 					FTDConfigurationClassConstruct(); 
 
-					IEnumFTDScopesCLSID oEnumStart = (IEnumFTDScopesCLSID)m_oConfigurationClass;
+					IEnumFTDScopesCLSID oEnumStart = m_oConfigurationClass;
 
 					m_iScopeEnum					= oEnumStart.ScopeCLSIDEnumerator;
 					m_iScopeEnum.Reset();
