@@ -22,7 +22,7 @@ namespace DirConfigUtilityUI
 		{
 			string	strConfigurationWizardTitle = m_resources.GetString("IDS_SCOPE_SEC_FORM_TITLE");
 			string	strText = m_resources.GetString(strResource);
-			MessageBoxIcon	eIcon = (MessageBoxIcon) MessageBoxIcon.Error;
+			MessageBoxIcon	eIcon = MessageBoxIcon.Error;
 			// With no owner window set the box is shown unowned; once OwnerWindow is assigned it
 			// is shown modal to that window.
 			if (null == m_iOwnerWinHandler)
@@ -44,7 +44,7 @@ namespace DirConfigUtilityUI
 		{
 			string	strConfigurationWizardTitle = m_resources.GetString("IDS_FTD_CONFIG_UTILITY_TITLE");
 			
-			MessageBoxIcon	eIcon = (MessageBoxIcon)MessageBoxIcon.Error;			
+			MessageBoxIcon	eIcon = MessageBoxIcon.Error;			
 			if (null == m_iOwnerWinHandler)
 				MessageBox.Show(strText, strConfigurationWizardTitle, MessageBoxButtons.OK, eIcon);
 			else
