@@ -72,7 +72,7 @@ namespace DirConfigUtilityUI
 			// Set tooltip title and text
 			SendMessage(m_wndToolTip.Handle, TTM_SETTITLE, TTI_WARNING, strTitle);
 			// Set maximum width of the tooltip window
-			SendMessage(m_wndToolTip.Handle, TTM_SETMAXTIPWIDTH, 0, (uint) 300);
+			SendMessage(m_wndToolTip.Handle, TTM_SETMAXTIPWIDTH, 0, 300);
 
 			// TOOLINFO fields initializing
 			m_ti = new TOOLINFO();
