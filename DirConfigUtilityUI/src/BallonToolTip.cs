@@ -114,8 +114,7 @@ namespace DirConfigUtilityUI
 		{
 			// Each value is cut to its low 16 bits, so a negative coordinate such as -5 becomes
 			// 0xFFFB in its half.
-			uint lResult = (uint) ((wLow & 0xffff) | ((wHigh & 0xffff) << 16));
-			return lResult;
+			return (uint) ((wLow & 0xffff) | ((wHigh & 0xffff) << 16));
 		}
 
 		const int WM_USER = 0x400;
