@@ -33,8 +33,7 @@ namespace DirConfigUtilityUI
 		{
 			try
 			{
-				string strRet = m_resources.GetString(strResource);
-				return strRet;
+				return m_resources.GetString(strResource);
 			}
 			catch(Exception exp)
 			{
@@ -49,8 +48,7 @@ namespace DirConfigUtilityUI
 		{
 			try
 			{
-				string strRet = m_resources.GetString(strResource);
-				return strRet;
+				return m_resources.GetString(strResource);
 			}
 			catch(Exception exp)
 			{
