@@ -584,7 +584,7 @@ namespace SilentFTDCW
             if (!bAdmin)
             {
                 StringBuilder sbError = new StringBuilder();
-                sbError.Append(String.Format(m_resources.GetString("IDES_WINDOWSADMIN_ERROR"), WindowsIdentity.GetCurrent().Name.ToString()));
+                sbError.Append(String.Format(m_resources.GetString("IDES_WINDOWSADMIN_ERROR"), WindowsIdentity.GetCurrent().Name));
                 sbError.Append("\n\n");
                 sbError.Append(m_resources.GetString("IDES_WINDOWSADMIN_FIX"));
 

@@ -3098,7 +3098,7 @@ namespace FtdConfigurationWizard
 						ConfigurationResClass oResClass		= new ConfigurationResClass();
 						DisplayConfigError oError			= new DisplayConfigError();
 
-						string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString());
+						string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 						oError.DisplayErrorMsgBox(strError);
 
 						// This is constructed here only so the error text can be kept on
@@ -3160,7 +3160,7 @@ namespace FtdConfigurationWizard
 						{
 							DisplayConfigError oError			= new DisplayConfigError();
 
-							string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString());
+							string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 							oError.DisplayErrorMsgBox(strError);
 							
 							if (null != m_oConfigurationClass) 
