@@ -2474,9 +2474,7 @@ namespace FtdConfigurationWizard
 				IFTDVersionVerification iVerification = m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
-				FTDConfigErrors nResult = iVerification.RunVerification(oScopeInfo.m_strGUID);
-
-				return nResult;
+				return iVerification.RunVerification(oScopeInfo.m_strGUID);
 			}
 			catch (COMException e)
 			{
@@ -2655,9 +2653,7 @@ namespace FtdConfigurationWizard
 				m_iLoginUser.FtdUserName		= strName;
 				m_iLoginUser.FtdPassword		= strPassword;
 
-				FTDConfigErrors nConfigErr = m_iLoginUser.VerifyForValidCredentials();
-
-				return nConfigErr;
+				return m_iLoginUser.VerifyForValidCredentials();
 			}
 			catch (COMException e)
 			{
@@ -2687,9 +2683,7 @@ namespace FtdConfigurationWizard
 				m_iLoginUser.FtdUserName		= strName;
 				m_iLoginUser.FtdPassword		= strPassword;
 					
-				FTDConfigErrors	nConfigErr = m_iLoginUser.AddFTDUser();
-
-				return nConfigErr;
+				return m_iLoginUser.AddFTDUser();
 			}
 			catch (COMException e)
 			{
@@ -2716,9 +2710,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				FTDConfigErrors	nConfigErr = m_iLoginUser.AddUserToAdminGroup();
-
-				return nConfigErr;
+				return m_iLoginUser.AddUserToAdminGroup();
 			}
 			catch (COMException e)
 			{
@@ -2747,9 +2739,7 @@ namespace FtdConfigurationWizard
 			{				
 				FTD_SCOPE_INFO oInfo = (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 
-				FTDConfigErrors	nConfigErr = m_iLoginUser.BuildNewAceToGrantAdministratorsAllGrants(oInfo.m_strGUID);
-
-				return nConfigErr;				
+				return m_iLoginUser.BuildNewAceToGrantAdministratorsAllGrants(oInfo.m_strGUID);
 			}
 			catch (COMException e)
 			{
@@ -2779,9 +2769,7 @@ namespace FtdConfigurationWizard
 				FTD_SCOPE_INFO oInfo = (FTD_SCOPE_INFO)m_iScopeEnum.Current;
                 //enumerator is no longer needed
 
-                FTDConfigErrors	nConfigErr = m_iLoginUser.CreateAnonymousLogonServiceAccount();
-
-				return nConfigErr;				
+                return m_iLoginUser.CreateAnonymousLogonServiceAccount();
 			}
 			catch (COMException e)
 			{
@@ -2902,9 +2890,7 @@ namespace FtdConfigurationWizard
 			{
 				string strPassword = m_oChangePasswordStep.NewPassword;
 
-				FTDConfigErrors nConfigErr		= m_iLoginUser.ChangePassword(strPassword);
-
-				return nConfigErr;
+				return m_iLoginUser.ChangePassword(strPassword);
 			}
 			catch (Exception ge)
 			{
