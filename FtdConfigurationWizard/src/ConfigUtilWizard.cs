@@ -1899,14 +1899,14 @@ namespace FtdConfigurationWizard
 				// is left out, so a failure while switching to the local directory does not try to
 				// switch back. The range depends on the enum's declared order, so reordering
 				// FtdConfigurationSteps changes which steps get rolled back.
-				if (1 < (uint)m_nCurrentActiveItem && 6 >= (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem && (uint)FtdConfigurationSteps.enCreateComputerAccountForLocal >= (uint)m_nCurrentActiveItem)
 				{
 					FtdSwitchToOriginalStep();
 				}
 
 				// Its possible that this can crash
 				// eg. during opening up network security.
-				if (1 < (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem)
 				{
 					UninitializeSecurity();
 				}
@@ -1998,7 +1998,7 @@ namespace FtdConfigurationWizard
 				Cancel.Enabled  = false;
 				
 				// clean services accounts if needed
-				if (1 < (uint)m_nCurrentActiveItem && 6 >= (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem && (uint)FtdConfigurationSteps.enCreateComputerAccountForLocal >= (uint)m_nCurrentActiveItem)
 				{
 					FtdSwitchToOriginalStep();
 				}
