@@ -3449,7 +3449,7 @@ namespace FtdConfigurationWizard
 
 		private void FTDConfigurationClassConstruct()
 		{
-			// FT00045094 - FTD configuration crash when selecting The None
+			// Guards against the FTD configuration crash when selecting The None.
 
             if (null == m_oConfigurationClass)
 			{
