@@ -2501,7 +2501,7 @@ namespace FtdConfigurationWizard
 			
 				if (null == m_iSwitchToLocal) 
 				{
-					// The cast throws rather than returning null when the interface is missing.
+					// Null only when no configuration class was built.
 					// The explicit check only adds a path to the catch-all below.
 					throw new NullReferenceException();
 				}
@@ -3456,7 +3456,7 @@ namespace FtdConfigurationWizard
 				try
 				{
 					// Built lazily and only once. Later calls return without change, so every
-					// interface cast in this class works on this single instance.
+					// interface taken from it in this class works on this single instance.
 					m_oConfigurationClass = new FTDConfigurationClass();
 				}
 				catch (Exception e)
