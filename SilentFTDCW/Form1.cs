@@ -174,8 +174,8 @@ namespace SilentFTDCW
                 ResourceManager resources = new ResourceManager("SilentFTDCW.Resource1", Assembly.GetExecutingAssembly());
 
                 string productName = resources.GetString("IDAS_APP_NAME");
-                bool abExeStarted = loader.CheckIfAdmin(strEXEName, productName, null, false);
-                if (!abExeStarted)
+                bool bIsAdmin = loader.CheckIfAdmin(strEXEName, productName, null, false);
+                if (!bIsAdmin)
                     return ;
             }
             catch(Exception)
@@ -584,7 +584,7 @@ namespace SilentFTDCW
             if (!bAdmin)
             {
                 StringBuilder sbError = new StringBuilder();
-                sbError.Append(String.Format(m_resources.GetString("IDES_WINDOWSADMIN_ERROR"), WindowsIdentity.GetCurrent().Name.ToString()));
+                sbError.Append(String.Format(m_resources.GetString("IDES_WINDOWSADMIN_ERROR"), WindowsIdentity.GetCurrent().Name));
                 sbError.Append("\n\n");
                 sbError.Append(m_resources.GetString("IDES_WINDOWSADMIN_FIX"));
 

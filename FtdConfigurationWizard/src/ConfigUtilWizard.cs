@@ -735,8 +735,8 @@ namespace FtdConfigurationWizard
             {
                 string strExeFileName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
                 IRnaAdminLdr rnaLdr = (IRnaAdminLdr)new RnaAdminLdrClass();
-                ConfigurationResClass ocResClass = new ConfigurationResClass();
-                string strProductName = ocResClass.GetResourceString("IDS_APP_NAME");
+                ConfigurationResClass oResClass = new ConfigurationResClass();
+                string strProductName = oResClass.GetResourceString("IDS_APP_NAME");
                 bool fIsAdmin = rnaLdr.CheckIfAdmin(strExeFileName, strProductName, null, false);
                 if (!fIsAdmin)
                 {
@@ -758,8 +758,8 @@ namespace FtdConfigurationWizard
             // terminal client, and shows an error box instead.
             if (!IsRunningOnConsole())
             {
-                DisplayConfigError deOcError = new DisplayConfigError();
-                deOcError.DisplayMessageBox("IDS_FTD_CONFIG_UTILITY_TITLE",
+                DisplayConfigError oDisplayError = new DisplayConfigError();
+                oDisplayError.DisplayMessageBox("IDS_FTD_CONFIG_UTILITY_TITLE",
                   "IDS_TERMINAL_CLIENT_NOT_SUPPORTED",
                   (short)MessageBoxIcon.Error);
 
@@ -1124,7 +1124,7 @@ namespace FtdConfigurationWizard
 
 						DestroySummaryControl();
                         // Security is uninitialized before Close() so that device management is released.
-						UnitializeSecurity();
+						UninitializeSecurity();
                         
 						Close();
 					}
@@ -1151,29 +1151,29 @@ namespace FtdConfigurationWizard
 		{
             FTTraceHelper.FTTrace.TRACEENTRY();
 
-            bool m_bLogonRight = false;
-            bool m_bServiceRight = false;
-            bool m_bBatchRight = false;
-            bool m_bInteractiveRight = false;
-            bool m_bDenyInteractiveRight = false;
+            bool bIsWindowsAdminMember = false;
+            bool bFTUserMembers = false;
+            bool bWindowsUserMembers = false;
+            bool bFTGroupMembers = false;
+            bool bWindowsGroupMembers = false;
 
             // The current rights of the administrators group are passed to the login screen before
             // it is created.
             m_oConfigurationClass.AdminGroupContents(
-                out m_bLogonRight,
-                out m_bServiceRight,
-                out m_bBatchRight,
-                out m_bInteractiveRight,
-                out m_bDenyInteractiveRight);
+                out bIsWindowsAdminMember,
+                out bFTUserMembers,
+                out bWindowsUserMembers,
+                out bFTGroupMembers,
+                out bWindowsGroupMembers);
 
             m_oLoginStep = new LoginStep();
 
             m_oLoginStep.SetFTAdministratorsContents(
-                m_bLogonRight,
-                m_bServiceRight,
-                m_bBatchRight,
-                m_bInteractiveRight,
-                m_bDenyInteractiveRight);
+                bIsWindowsAdminMember,
+                bFTUserMembers,
+                bWindowsUserMembers,
+                bFTGroupMembers,
+                bWindowsGroupMembers);
 
             if (bCreate)
 			{
@@ -1867,7 +1867,7 @@ namespace FtdConfigurationWizard
 			else if ( FtdConfigurationSteps.enSummary == m_nCurrentActiveItem )
 			{
                 DestroySummaryControl();
-                UnitializeSecurity();
+                UninitializeSecurity();
                 Close();
 			}
 			else
@@ -1899,16 +1899,16 @@ namespace FtdConfigurationWizard
 				// is left out, so a failure while switching to the local directory does not try to
 				// switch back. The range depends on the enum's declared order, so reordering
 				// FtdConfigurationSteps changes which steps get rolled back.
-				if (1 < (uint)m_nCurrentActiveItem && 6 >= (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem && (uint)FtdConfigurationSteps.enCreateComputerAccountForLocal >= (uint)m_nCurrentActiveItem)
 				{
 					FtdSwitchToOriginalStep();
 				}
 
 				// Its possible that this can crash
 				// eg. during opening up network security.
-				if (1 < (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem)
 				{
-					UnitializeSecurity();
+					UninitializeSecurity();
 				}
 					
 				Close();
@@ -1998,7 +1998,7 @@ namespace FtdConfigurationWizard
 				Cancel.Enabled  = false;
 				
 				// clean services accounts if needed
-				if (1 < (uint)m_nCurrentActiveItem && 6 >= (uint)m_nCurrentActiveItem)
+				if ((uint)FtdConfigurationSteps.enSwitchToLocalForGlobal < (uint)m_nCurrentActiveItem && (uint)FtdConfigurationSteps.enCreateComputerAccountForLocal >= (uint)m_nCurrentActiveItem)
 				{
 					FtdSwitchToOriginalStep();
 				}
@@ -2158,10 +2158,10 @@ namespace FtdConfigurationWizard
 					strComputer		= null;
 
 					ObjectQuery		oQuery	= new ObjectQuery("select * from Win32_ComputerSystem");
-					ManagementObjectSearcher		oOMS	= new ManagementObjectSearcher(oQuery);
+					ManagementObjectSearcher		oSearcher	= new ManagementObjectSearcher(oQuery);
 					// The last row wins. If the query returns no rows, strComputer stays null,
 					// ToUpper throws, and the catch returns null.
-					foreach (ManagementObject oMO in oOMS.Get())
+					foreach (ManagementObject oMO in oSearcher.Get())
 					{
 						strComputer		= (string)oMO["Name"];
 					}
@@ -2266,22 +2266,22 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();      
 			// Both the MSXML 3 version list and the MSXML 4 class key must be present under HKLM.
 			// Otherwise the load handler reports the error and terminates.
-			using (Microsoft.Win32.RegistryKey	regKey	= Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML3_REGISTRY_KEY))
+			using (Microsoft.Win32.RegistryKey	msxml3Key	= Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML3_REGISTRY_KEY))
 			{
-				if (regKey == null)
+				if (msxml3Key == null)
 				{
 					return false;
 				}
 
-				object	verKey	= regKey.GetValue("3.0");
+				object	verKey	= msxml3Key.GetValue("3.0");
 				if (verKey == null)
 				{
 					return false;
 				}
 
-				using (Microsoft.Win32.RegistryKey	regKey3 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML4_REGISTRY_KEY))
+				using (Microsoft.Win32.RegistryKey	msxml4Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MSXML4_REGISTRY_KEY))
 				{
-					if (regKey3 != null)
+					if (msxml4Key != null)
 					{
 						return true;
 					}
@@ -2297,14 +2297,14 @@ namespace FtdConfigurationWizard
             try
             {
                 bUserExists = false;
-                XmlDocument m_xoConfig = new XmlDocument();
+                XmlDocument xoConfig = new XmlDocument();
                 // With no resolver, external entities and DTDs in the file are not fetched while
                 // loading.
-                m_xoConfig.XmlResolver = null;
+                xoConfig.XmlResolver = null;
                 try
                 {
-                    m_xoConfig.Load(CONFIGURATION_FILE_NAME);
-                    XmlNode node = m_xoConfig.SelectSingleNode("Configuration");
+                    xoConfig.Load(CONFIGURATION_FILE_NAME);
+                    XmlNode node = xoConfig.SelectSingleNode("Configuration");
                     XmlElement configElement = node as XmlElement;
                     string userExist = configElement.GetAttribute("UserExist");
                     // Any value other than "0" counts as an existing user.
@@ -2327,7 +2327,7 @@ namespace FtdConfigurationWizard
                 }
                 try
                 {
-                    m_xoConfig.LoadXml(CONFIGURATION_FILE_TEXT);
+                    xoConfig.LoadXml(CONFIGURATION_FILE_TEXT);
                 }
                 catch (Exception loadXmlEx)
                 {
@@ -2337,7 +2337,7 @@ namespace FtdConfigurationWizard
                 }
                 try
                 {
-                    m_xoConfig.Save( CONFIGURATION_FILE_NAME );
+                    xoConfig.Save( CONFIGURATION_FILE_NAME );
                 }
                 catch( Exception saveEx )
                 {
@@ -2409,7 +2409,7 @@ namespace FtdConfigurationWizard
 			{
 				FTDConfigurationClassConstruct(); 
 
-				IEnumFTDScopesCLSID oEnumStart = (IEnumFTDScopesCLSID)m_oConfigurationClass;
+				IEnumFTDScopesCLSID oEnumStart = m_oConfigurationClass;
 
 				// The enumerator is reset and its current entry is taken as the first scope, the
 				// network one. FtdSecurityInitForLocal later advances this same enumerator to
@@ -2419,7 +2419,7 @@ namespace FtdConfigurationWizard
 
 				FTD_SCOPE_INFO oInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				m_oConfigurationClass.InitializeForCurrentScope(oInfo.m_strGUID, this);
-                // Logging is started after the scope is initialized. UnitializeSecurity finalizes
+                // Logging is started after the scope is initialized. UninitializeSecurity finalizes
                 // logging before uninitializing the scope.
                 m_oConfigurationClass.LoggingInitialize();
  
@@ -2471,12 +2471,10 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{				
-				IFTDVersionVerification iVerfication = (IFTDVersionVerification) m_oConfigurationClass;
+				IFTDVersionVerification iVerification = m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo		= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
-				FTDConfigErrors nResult = iVerfication.RunVerification(oScopeInfo.m_strGUID);
-
-				return nResult;
+				return iVerification.RunVerification(oScopeInfo.m_strGUID);
 			}
 			catch (COMException e)
 			{
@@ -2499,11 +2497,11 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				m_iSwitchToLocal					= (ISwitchDirectoryServer) m_oConfigurationClass;
+				m_iSwitchToLocal					= m_oConfigurationClass;
 			
 				if (null == m_iSwitchToLocal) 
 				{
-					// The cast throws rather than returning null when the interface is missing.
+					// Null only when no configuration class was built.
 					// The explicit check only adds a path to the catch-all below.
 					throw new NullReferenceException();
 				}
@@ -2537,7 +2535,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				m_iLoginUser			= (IFTDLoginUser)m_oConfigurationClass;
+				m_iLoginUser			= m_oConfigurationClass;
 
 				if (null == m_iLoginUser) 
 				{
@@ -2598,7 +2596,7 @@ namespace FtdConfigurationWizard
 				if (null == m_iLoginUser) 
 				{
 					// Try to get min length security policy from FTD
-					m_iLoginUser = (IFTDLoginUser)m_oConfigurationClass;
+					m_iLoginUser = m_oConfigurationClass;
 
 					if (null == m_iLoginUser) 
 					{
@@ -2655,9 +2653,7 @@ namespace FtdConfigurationWizard
 				m_iLoginUser.FtdUserName		= strName;
 				m_iLoginUser.FtdPassword		= strPassword;
 
-				FTDConfigErrors nConfigErr = m_iLoginUser.VerifyForValidCredentials();
-
-				return nConfigErr;
+				return m_iLoginUser.VerifyForValidCredentials();
 			}
 			catch (COMException e)
 			{
@@ -2687,9 +2683,7 @@ namespace FtdConfigurationWizard
 				m_iLoginUser.FtdUserName		= strName;
 				m_iLoginUser.FtdPassword		= strPassword;
 					
-				FTDConfigErrors	nConfigErr = m_iLoginUser.AddFTDUser();
-
-				return nConfigErr;
+				return m_iLoginUser.AddFTDUser();
 			}
 			catch (COMException e)
 			{
@@ -2716,9 +2710,7 @@ namespace FtdConfigurationWizard
             FTTraceHelper.FTTrace.TRACEENTRY();    
             try 
 			{
-				FTDConfigErrors	nConfigErr = m_iLoginUser.AddUserToAdminGroup();
-
-				return nConfigErr;
+				return m_iLoginUser.AddUserToAdminGroup();
 			}
 			catch (COMException e)
 			{
@@ -2747,9 +2739,7 @@ namespace FtdConfigurationWizard
 			{				
 				FTD_SCOPE_INFO oInfo = (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 
-				FTDConfigErrors	nConfigErr = m_iLoginUser.BuildNewAceToGrantAdministratorsAllGrants(oInfo.m_strGUID);
-
-				return nConfigErr;				
+				return m_iLoginUser.BuildNewAceToGrantAdministratorsAllGrants(oInfo.m_strGUID);
 			}
 			catch (COMException e)
 			{
@@ -2779,9 +2769,7 @@ namespace FtdConfigurationWizard
 				FTD_SCOPE_INFO oInfo = (FTD_SCOPE_INFO)m_iScopeEnum.Current;
                 //enumerator is no longer needed
 
-                FTDConfigErrors	nConfigErr = m_iLoginUser.CreateAnonymousLogonServiceAccount();
-
-				return nConfigErr;				
+                return m_iLoginUser.CreateAnonymousLogonServiceAccount();
 			}
 			catch (COMException e)
 			{
@@ -2809,7 +2797,7 @@ namespace FtdConfigurationWizard
             try 
 			{
 				FTDConfigErrors	nConfigErr;				
-				m_iComputerAccounts			= (IFTDComputer) m_oConfigurationClass;
+				m_iComputerAccounts			= m_oConfigurationClass;
 
 				FTD_SCOPE_INFO oScopeInfo	= (FTD_SCOPE_INFO)m_iScopeEnum.Current;
 				nConfigErr					= m_iComputerAccounts.InitializeFTDComputer(oScopeInfo.m_strGUID);
@@ -2902,9 +2890,7 @@ namespace FtdConfigurationWizard
 			{
 				string strPassword = m_oChangePasswordStep.NewPassword;
 
-				FTDConfigErrors nConfigErr		= m_iLoginUser.ChangePassword(strPassword);
-
-				return nConfigErr;
+				return m_iLoginUser.ChangePassword(strPassword);
 			}
 			catch (Exception ge)
 			{
@@ -2934,7 +2920,7 @@ namespace FtdConfigurationWizard
 					}
 				}
 
-				m_iSettings = (IFTDConfigureFTDSecuritySettings)m_oConfigurationClass;
+				m_iSettings = m_oConfigurationClass;
 				
 				if (null == m_iSettings) 
 				{
@@ -3037,7 +3023,7 @@ namespace FtdConfigurationWizard
 				{
 					FTDConfigurationClassConstruct(); 
 
-					IEnumFTDScopesCLSID oEnumStart = (IEnumFTDScopesCLSID)m_oConfigurationClass;
+					IEnumFTDScopesCLSID oEnumStart = m_oConfigurationClass;
 
 					m_iScopeEnum					= oEnumStart.ScopeCLSIDEnumerator;
 					m_iScopeEnum.Reset();
@@ -3098,7 +3084,7 @@ namespace FtdConfigurationWizard
 						ConfigurationResClass oResClass		= new ConfigurationResClass();
 						DisplayConfigError oError			= new DisplayConfigError();
 
-						string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString());
+						string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 						oError.DisplayErrorMsgBox(strError);
 
 						// This is constructed here only so the error text can be kept on
@@ -3160,7 +3146,7 @@ namespace FtdConfigurationWizard
 						{
 							DisplayConfigError oError			= new DisplayConfigError();
 
-							string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString());
+							string strError = string.Format(oResClass.GetString("IDES_WINDOWSADMIN_ERROR"), System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 							oError.DisplayErrorMsgBox(strError);
 							
 							if (null != m_oConfigurationClass) 
@@ -3330,7 +3316,7 @@ namespace FtdConfigurationWizard
 			return FTDConfigErrors.enOK;
 		}
 
-		private FTDConfigErrors UnitializeSecurity()
+		private FTDConfigErrors UninitializeSecurity()
 		{
 			try 
 			{
@@ -3463,14 +3449,14 @@ namespace FtdConfigurationWizard
 
 		private void FTDConfigurationClassConstruct()
 		{
-			// FT00045094 - FTD configuration crash when selecting The None
+			// Guards against the FTD configuration crash when selecting The None.
 
             if (null == m_oConfigurationClass)
 			{
 				try
 				{
 					// Built lazily and only once. Later calls return without change, so every
-					// interface cast in this class works on this single instance.
+					// interface taken from it in this class works on this single instance.
 					m_oConfigurationClass = new FTDConfigurationClass();
 				}
 				catch (Exception e)
