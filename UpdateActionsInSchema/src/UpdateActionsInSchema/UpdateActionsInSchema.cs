@@ -215,16 +215,16 @@ namespace UpdateActionsInSchema {
             if ( 0 == strCommonFilesFolderPath.Length ) strCommonFilesFolderPath = System.Environment.GetFolderPath( System.Environment.SpecialFolder.LocalApplicationData );
 
             // Append the folder path for the logging folder to the folder path we obtained above
-            System.Text.StringBuilder summaryMessage = new System.Text.StringBuilder( strCommonFilesFolderPath );
+            System.Text.StringBuilder sbLogFolderPath = new System.Text.StringBuilder( strCommonFilesFolderPath );
 
             // Add the Backslash character to the directory path if it isn't already present
-            if ( summaryMessage[summaryMessage.Length-1] != '\\' ) summaryMessage.Append( '\\' );
+            if ( sbLogFolderPath[sbLogFolderPath.Length-1] != '\\' ) sbLogFolderPath.Append( '\\' );
 
             // Provide the folder name for the folder where logs are supposed to be stored
-            summaryMessage.Append( INSTALL_LOGS_FOLDER_UNDER_COMMON_FILES );
+            sbLogFolderPath.Append( INSTALL_LOGS_FOLDER_UNDER_COMMON_FILES );
 
             // Initialize the output
-            strPathToLogFolder = summaryMessage.ToString();
+            strPathToLogFolder = sbLogFolderPath.ToString();
 
             // Indicate success
             return true;
