@@ -410,10 +410,10 @@ namespace UpdateActionsInSchema {
             // Write the closing message out to the logs
 
             // Build the message to be written out
-            string strWelcomeMessage = string.Format( this.GetResourceString( "IDS_NEW_LOG_FINISHED" ), System.DateTime.Now.ToString() );
+            string strFinishedMessage = string.Format( this.GetResourceString( "IDS_NEW_LOG_FINISHED" ), System.DateTime.Now.ToString() );
 
             // Write the line out to the log file
-            bool bReturnValue = this.LogMessage( strWelcomeMessage );
+            bool bReturnValue = this.LogMessage( strFinishedMessage );
 
             if ( false == bReturnValue ) return false;
 
