@@ -979,14 +979,14 @@ namespace UpdateActionsInSchema {
                     // punctuation removed. For example, product "My Prod" and action "Run It" give
                     // FTDMyProdActions:RunItDN. It must match the table Id and the String Id added
                     // below.
-                    actionNode.InnerXml = "<DisplayStrings><StringRef Name=\"DisplayName\" StringId=\"FTD" + StripSpaces( actionToAdd.ProductName ) + "Actions:" + StripSpaces( actionToAdd.ActionName) + "DN\" /></DisplayStrings>";
+                    actionNode.InnerXml = "<DisplayStrings><StringRef Name=\"DisplayName\" StringId=\"FTD" + KeepLettersAndDigits( actionToAdd.ProductName ) + "Actions:" + KeepLettersAndDigits( actionToAdd.ActionName) + "DN\" /></DisplayStrings>";
 
                     // Locate the actions that are contained from the schema
                     System.Xml.XmlNode actionsNode = rootSchemaElement.SelectSingleNode( "/FTDSchema/FTDActionList[@Name='" + actionToAdd.ProductName + "']/Actions" );
 
 
                     // Locate the last display string element & get it's parent node
-                    System.Xml.XmlNode displayStringsNode = rootSchemaElement.SelectSingleNode( "/FTDSchema/FTDActionList[@Name='" + actionToAdd.ProductName + "']/Actions/DisplayStrings/StringRef[@StringId='FTD" + StripSpaces( actionToAdd.ProductName ) + "Actions:GroupDN']" );
+                    System.Xml.XmlNode displayStringsNode = rootSchemaElement.SelectSingleNode( "/FTDSchema/FTDActionList[@Name='" + actionToAdd.ProductName + "']/Actions/DisplayStrings/StringRef[@StringId='FTD" + KeepLettersAndDigits( actionToAdd.ProductName ) + "Actions:GroupDN']" );
                     displayStringsNode = displayStringsNode.ParentNode;
 
                     // Add the new action
@@ -1002,15 +1002,15 @@ namespace UpdateActionsInSchema {
 
                 // If the strings file has no table for this product, the loop adds nothing and no
                 // error is raised.
-                foreach ( System.Xml.XmlNode languageNode in rootStringsElement.SelectNodes( "/Strings/StringTable[@Id='FTD" + StripSpaces( actionToAdd.ProductName ) + "Actions']/Language" ) ) {
+                foreach ( System.Xml.XmlNode languageNode in rootStringsElement.SelectNodes( "/Strings/StringTable[@Id='FTD" + KeepLettersAndDigits( actionToAdd.ProductName ) + "Actions']/Language" ) ) {
                     // Locate the <String> node for the action name if it's present
-                    System.Xml.XmlNode actionStringNode = languageNode.SelectSingleNode( "./String[@Id='" + StripSpaces( actionToAdd.ActionName ) + "DN']" );
+                    System.Xml.XmlNode actionStringNode = languageNode.SelectSingleNode( "./String[@Id='" + KeepLettersAndDigits( actionToAdd.ActionName ) + "DN']" );
 
                     if ( null == actionStringNode ) {
                         // Create the new action string
                         System.Xml.XmlElement newActionString = schemaStringsDoc.CreateElement( "String" );
 
-                        newActionString.SetAttribute( "Id", StripSpaces( actionToAdd.ActionName ) + "DN" );
+                        newActionString.SetAttribute( "Id", KeepLettersAndDigits( actionToAdd.ActionName ) + "DN" );
                         // InnerXml parses the action name as markup, so a name holding '<' or '&'
                         // is read as XML rather than as plain text.
                         newActionString.InnerXml = actionToAdd.ActionName;
@@ -1068,7 +1068,7 @@ namespace UpdateActionsInSchema {
         /// Keeps only letters and digits. For example, "Run It!" becomes "RunIt". Two names that
         /// differ only in punctuation therefore map to the same string Id.
         /// </summary>
-        private string StripSpaces( string strStringWithSpaces ) {
+        private string KeepLettersAndDigits( string strStringWithSpaces ) {
             System.Text.StringBuilder strippedString = new System.Text.StringBuilder( strStringWithSpaces.Length );
 
             foreach ( char myChar in strStringWithSpaces ) {
