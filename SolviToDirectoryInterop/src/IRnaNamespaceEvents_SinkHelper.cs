@@ -36,16 +36,16 @@ namespace SolviTo.Directory.Interop
         /// <summary>
         /// Gets called when new children are added to the RNA namespace.
         /// </summary>
-        /// <param name="A_1">The RNAGroup being listened to</param>
-        /// <param name="A_2">Information about the items that have been added.</param>
-        public void OnNewChildren(IADsContainer A_1, RnaNamespaceEntries A_2)
+        /// <param name="pIADsContainer">The RNAGroup being listened to</param>
+        /// <param name="pIRnaNamespaceEntries">Information about the items that have been added.</param>
+        public void OnNewChildren(IADsContainer pIADsContainer, RnaNamespaceEntries pIRnaNamespaceEntries)
         {
             // The server calls every advised sink for every event. This sink receives
             // OnNewChildren even when it was advised for another event, and the null check drops
             // those calls.
             if (m_OnNewChildrenDelegate != null)
             {
-                m_OnNewChildrenDelegate(A_1, A_2);
+                m_OnNewChildrenDelegate(pIADsContainer, pIRnaNamespaceEntries);
                 return;
             }
         }
@@ -53,15 +53,15 @@ namespace SolviTo.Directory.Interop
         /// <summary>
         /// Gets called when one or more children are deleted from the RNA namespace.
         /// </summary>
-        /// <param name="A_1">The RNAGroup being listened to</param>
-        /// <param name="A_2">Informatin about the items that have been deleted.</param>
-        public void OnRemovedChildren(IADsContainer A_1, RnaNamespaceEntries A_2)
+        /// <param name="pIADsContainer">The RNAGroup being listened to</param>
+        /// <param name="pIRnaNamespaceEntries">Informatin about the items that have been deleted.</param>
+        public void OnRemovedChildren(IADsContainer pIADsContainer, RnaNamespaceEntries pIRnaNamespaceEntries)
         {
             // This is null unless add_OnRemovedChildren created this sink. Sinks advised for other
             // events receive the call and drop it here.
             if (m_OnRemovedChildrenDelegate != null)
             {
-                m_OnRemovedChildrenDelegate(A_1, A_2);
+                m_OnRemovedChildrenDelegate(pIADsContainer, pIRnaNamespaceEntries);
                 return;
             }
         }
@@ -69,15 +69,15 @@ namespace SolviTo.Directory.Interop
         /// <summary>
         /// Gets called when children in the RNA namespace have changed.
         /// </summary>
-        /// <param name="A_1">The RNAGroup being listened to</param>
-        /// <param name="A_2">Information abot the items that have changed.</param>
-        public void OnChangedChildren(IADsContainer A_1, RnaNamespaceEntries A_2)
+        /// <param name="pIADsContainer">The RNAGroup being listened to</param>
+        /// <param name="pIRnaNamespaceEntries">Information abot the items that have changed.</param>
+        public void OnChangedChildren(IADsContainer pIADsContainer, RnaNamespaceEntries pIRnaNamespaceEntries)
         {
             // This is null unless add_OnChangedChildren created this sink. Sinks for other events
             // drop the call.
             if (m_OnChangedChildrenDelegate != null)
             {
-                m_OnChangedChildrenDelegate(A_1, A_2);
+                m_OnChangedChildrenDelegate(pIADsContainer, pIRnaNamespaceEntries);
                 return;
             }
         }
@@ -85,14 +85,14 @@ namespace SolviTo.Directory.Interop
         /// <summary>
         /// Gets called when the RNA namespace has been reset.
         /// </summary>
-        /// <param name="A_1">Indicates the location in the RNAnamespace.</param>
-        public void OnReset(IADsContainer A_1, object A_2)
+        /// <param name="pIADsContainer">Indicates the location in the RNAnamespace.</param>
+        public void OnReset(IADsContainer pIADsContainer, object vReason)
         {
             // Only sinks created by add_OnReset forward this. A handler added for OnReset2 is not
             // called here.
             if (m_OnResetDelegate != null)
             {
-                m_OnResetDelegate(A_1, A_2);
+                m_OnResetDelegate(pIADsContainer, vReason);
                 return;
             }
         }
@@ -101,27 +101,27 @@ namespace SolviTo.Directory.Interop
         /// <summary>
         /// Gets called when the RNA namespace state has changed.
         /// </summary>
-        /// <param name="A_1">Indicates the location in the RNAnamespace.</param>
-        public void OnStateChange(IADsContainer A_1, object A_2)
+        /// <param name="pIADsContainer">Indicates the location in the RNAnamespace.</param>
+        public void OnStateChange(IADsContainer pIADsContainer, object vReason)
         {
             // Only sinks created by add_OnStateChange forward this. Every other sink receives the
             // call and drops it.
             if (m_OnStateChangeDelegate != null)
             {
-                m_OnStateChangeDelegate(A_1, A_2);
+                m_OnStateChangeDelegate(pIADsContainer, vReason);
                 return;
             }
         }
 
         /// <summary>
-        /// Forwards a security token change, with A_2 passed through unchanged. It does nothing
-        /// unless add_OnSecurityTokenChange created this sink.
+        /// Forwards a security token change, with bstrNewSecurityToken passed through unchanged. It
+        /// does nothing unless add_OnSecurityTokenChange created this sink.
         /// </summary>
-        public void OnSecurityTokenChange(IADsContainer A_1, string A_2)
+        public void OnSecurityTokenChange(IADsContainer pIADsContainer, string bstrNewSecurityToken)
         {
             if (m_OnSecurityTokenChangeDelegate != null)
             {
-                m_OnSecurityTokenChangeDelegate(A_1, A_2);
+                m_OnSecurityTokenChangeDelegate(pIADsContainer, bstrNewSecurityToken);
                 return;
             }
         }
@@ -130,11 +130,11 @@ namespace SolviTo.Directory.Interop
         /// Forwards a schema reload. It does nothing unless add_OnFTDSchemaReload created this
         /// sink.
         /// </summary>
-        public void OnFTDSchemaReload(IADsContainer A_1, object A_2)
+        public void OnFTDSchemaReload(IADsContainer pIADsContainer, object vReason)
         {
             if (m_OnFTDSchemaReloadDelegate != null)
             {
-                m_OnFTDSchemaReloadDelegate(A_1, A_2);
+                m_OnFTDSchemaReloadDelegate(pIADsContainer, vReason);
                 return;
             }
         }
@@ -143,11 +143,11 @@ namespace SolviTo.Directory.Interop
         /// Forwards a rename with both strings in the order received. It does nothing unless
         /// add_OnEventRename created this sink.
         /// </summary>
-        public void OnEventRename(IADsContainer A_1, string A_2, string A_3)
+        public void OnEventRename(IADsContainer pIADsContainer, string bstrSourceName, string bstrDestinationName)
         {
             if (m_OnEventRenameDelegate != null)
             {
-                m_OnEventRenameDelegate(A_1, A_2, A_3);
+                m_OnEventRenameDelegate(pIADsContainer, bstrSourceName, bstrDestinationName);
                 return;
             }
         }
@@ -156,24 +156,24 @@ namespace SolviTo.Directory.Interop
         /// Forwards a copy with both strings in the order received. It does nothing unless
         /// add_OnEventCopy created this sink.
         /// </summary>
-        public void OnEventCopy(IADsContainer A_1, string A_2, string A_3)
+        public void OnEventCopy(IADsContainer pIADsContainer, string bstrSourceName, string bstrDestinationName)
         {
             if (m_OnEventCopyDelegate != null)
             {
-                m_OnEventCopyDelegate(A_1, A_2, A_3);
+                m_OnEventCopyDelegate(pIADsContainer, bstrSourceName, bstrDestinationName);
                 return;
             }
         }
 
         /// <summary>
-        /// Forwards a restore with A_2 and A_3 unchanged. It does nothing unless add_OnEventRestore
-        /// created this sink.
+        /// Forwards a restore with vType and bstrDestinationApplicationName unchanged. It does
+        /// nothing unless add_OnEventRestore created this sink.
         /// </summary>
-        public void OnEventRestore(IADsContainer A_1, object A_2, string A_3)
+        public void OnEventRestore(IADsContainer pIADsContainer, object vType, string bstrDestinationApplicationName)
         {
             if (m_OnEventRestoreDelegate != null)
             {
-                m_OnEventRestoreDelegate(A_1, A_2, A_3);
+                m_OnEventRestoreDelegate(pIADsContainer, vType, bstrDestinationApplicationName);
                 return;
             }
         }
@@ -182,11 +182,11 @@ namespace SolviTo.Directory.Interop
         /// This is a separate event from OnReset. Only handlers added through add_OnReset2 are
         /// called here, and OnReset handlers are not.
         /// </summary>
-        public void OnReset2(IADsContainer A_1, object A_2)
+        public void OnReset2(IADsContainer pIADsContainer, object vReason)
         {
             if (m_OnReset2Delegate != null)
             {
-                m_OnReset2Delegate(A_1, A_2);
+                m_OnReset2Delegate(pIADsContainer, vReason);
                 return;
             }
         }
