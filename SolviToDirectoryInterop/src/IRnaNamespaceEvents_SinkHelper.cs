@@ -288,7 +288,7 @@ namespace SolviTo.Directory.Interop
             // Throws if the container has no connection point for this IID. m_ConnectionPoint then
             // stays null and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
