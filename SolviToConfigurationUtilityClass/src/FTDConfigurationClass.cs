@@ -410,10 +410,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			try
 			{
-				string strCurrentScopeCLSID = m_oServiceSecurityInterfaces.LoclaScopeCLSID;
+				string strLocalScopeCLSID = m_oServiceSecurityInterfaces.LocalScopeCLSID;
 				string strWorkingScopeCLSID = m_oServiceSecurityInterfaces.FTScopeCLSID;
 				// Nothing needs to change when the working scope already is the local scope.
-				if (strCurrentScopeCLSID == strWorkingScopeCLSID)
+				if (strLocalScopeCLSID == strWorkingScopeCLSID)
 					return FTDConfigErrors.enOK; // we are working with local scope - no need to switch.
 
 				if (null == m_oGUIWrapper)
@@ -437,11 +437,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				IRNASecurity iRNASecurity				= m_oServiceSecurityInterfaces.RNASecurity;
 				IRNASecurityToken iRNASecurityToken		= iRNASecurity.TokenFromString(strToken);
 
-				object IksrnaSecurityToken				= iRNASecurityToken;
-				if (null == IksrnaSecurityToken)
+				object oSecurityToken					= iRNASecurityToken;
+				if (null == oSecurityToken)
 					throw new NullReferenceException();
 
-				IntPtr pUnk								= Marshal.GetIUnknownForObject(IksrnaSecurityToken);
+				IntPtr pUnk								= Marshal.GetIUnknownForObject(oSecurityToken);
 				Object Unk								= Marshal.GetObjectForIUnknown(pUnk);
 
 				// Registering "localhost" points the connection at this machine. The previous
@@ -453,15 +453,15 @@ namespace SolviTo.Configuration.Utility.ClassLib
 																	(
 																		Unk,
 																		ref strArguments, 
-																		out string[] conpation,
+																		out string[] aPreviousServers,
 																		1
 																	);
 				try
 				{
-					int nPropertiesCount						= conpation.Length;
+					int nPropertiesCount						= aPreviousServers.Length;
 					if(0 != nPropertiesCount)
 					{
-						Object oValue							= conpation.GetValue(0);
+						Object oValue							= aPreviousServers.GetValue(0);
 						m_strOldServerComputer					= oValue as string;
 
 						// A missing or unreadable previous primary falls back to "localhost", so
@@ -473,7 +473,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					
 						if(nPropertiesCount >= 2)
 						{
-							Object oVal							= conpation.GetValue(1);
+							Object oVal							= aPreviousServers.GetValue(1);
 							m_strOldBackupComputer				= oVal as string;
 						}
 					}
@@ -571,9 +571,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			try
 			{
-				string strCurrentScopeCLSID	= m_oServiceSecurityInterfaces.LoclaScopeCLSID;
+				string strLocalScopeCLSID	= m_oServiceSecurityInterfaces.LocalScopeCLSID;
 				string strWorkingScopeCLSID	= m_oServiceSecurityInterfaces.FTScopeCLSID;
-				if (strCurrentScopeCLSID == strWorkingScopeCLSID) 
+				if (strLocalScopeCLSID == strWorkingScopeCLSID) 
 					return FTDConfigErrors.enOK; // we are working with local scope - no need to switch.
 
 				if (null == m_oGUIWrapper)
@@ -596,11 +596,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				IRNASecurity iRNASecurity				= m_oServiceSecurityInterfaces.RNASecurity;
 				IRNASecurityToken iRNASecurityToken		= iRNASecurity.TokenFromString(strToken);
 
-				object IksrnaSecurityToken				= iRNASecurityToken;
-				if (null == IksrnaSecurityToken)
+				object oSecurityToken					= iRNASecurityToken;
+				if (null == oSecurityToken)
 					throw new NullReferenceException();
 
-				IntPtr pUnk								= Marshal.GetIUnknownForObject(IksrnaSecurityToken);
+				IntPtr pUnk								= Marshal.GetIUnknownForObject(oSecurityToken);
 				Object Unk								= Marshal.GetObjectForIUnknown(pUnk);
 
 
@@ -623,7 +623,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 																			(
 																				Unk,
 																				ref strArguments, 
-																				out string[] conpation2,
+																				out string[] aPreviousServers,
 																				0
 																			);
 				}

@@ -630,7 +630,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 	/// <summary>
 	/// Returns scope identifier for LOCAL scope
 	/// </summary>
-		public string LoclaScopeCLSID
+		public string LocalScopeCLSID
 		{
 			get{return RNA_LOCAL_SCOPE_CLSID;}
 		}
