@@ -3479,7 +3479,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 		protected FTDConfigErrors EnableAccount(
 			string strUserName,
-			bool bEnable
+			bool bLockAndDisable
 			)
 		{
 			FTTrace.TRACEENTRY();
@@ -3489,8 +3489,8 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// provider, not the current user's.
 				string strScopeCLSID						= m_oServiceSecurityInterfaces.FTScopeCLSID;
 			
-				ISolviToAuthenticationProvider oFTOpenDSProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-				if(null == (Object)oFTOpenDSProvider) throw new NullReferenceException();
+				ISolviToAuthenticationProvider oiFTProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
+				if(null == (Object)oiFTProvider) throw new NullReferenceException();
 
 				FTServiceParams oFTServiceParams =  new FTServiceParamsClass();
 				IPropertyBag oiFTPropertyBag =  oFTServiceParams as IPropertyBag;
@@ -3498,16 +3498,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				// One flag sets both "locked" and "disabled" to the same value. Callers pass false
 				// to unlock or enable an account.
-				bool b1 = bEnable;
-				bool b2 = bEnable;
+				Object oAccountLocked = bLockAndDisable;
+				Object oAccountDisabled = bLockAndDisable;
 
-				Object o1 = b1;
-				Object o2 = b2;
+				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_LOCKED,ref oAccountLocked);
+				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_DISABLED,ref oAccountDisabled);	  
 
-				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_LOCKED,ref o1);
-				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_DISABLED,ref o2);	  
-
-				oFTOpenDSProvider.SetUserAccountProperties(strScopeCLSID, strUserName, oiFTPropertyBag);
+				oiFTProvider.SetUserAccountProperties(strScopeCLSID, strUserName, oiFTPropertyBag);
 				return FTDConfigErrors.enOK;
 			}
 			catch (COMException ocomException)
