@@ -699,9 +699,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		///	Method maps the COMException to the localized text for displaying by GUI.
 		/// </summary>
 		/// <param name="exCOM">COMException catched by GUI instance.</param>
-		/// <param name="strParam1">The instance of TaskDialogCOMException</param>
+		/// <param name="strScopeText">Text naming the scope, filled into the read-only directory message</param>
 		/// <returns>Localized text corresponding to ErrorCoode within the COMException</returns>
-		public string MapCOMError(COMException exCOM,string strParam1)
+		public string MapCOMError(COMException exCOM,string strScopeText)
 		{
 			ConfigurationResClass	oRes		= new ConfigurationResClass();
 			StringBuilder			oSB			= new StringBuilder();
@@ -709,8 +709,8 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			switch(exCOM.ErrorCode)
 			{
 				// directory is in read-only mode
-				case -2147213260:
-					oSB.Append(String.Format(oRes.GetString("IDS_ERROR_DIRREADONLY"),strParam1));
+				case FTDConstants.RNA_E_MULTIPLEXORINREADONLYMODE:
+					oSB.Append(String.Format(oRes.GetString("IDS_ERROR_DIRREADONLY"),strScopeText));
 					oSB.Append("\n\n");
 					oSB.Append(oRes.GetString("IDS_CORRECTION_DIRREADONLY"));
 					break;
@@ -721,12 +721,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					oSB.Append(oRes.GetString("IDS_CORRECT_INSUFFICIENTDISKSPACE"));
 					break;
 			
-				case -2147209172:
-				case -2147209171:
+				case FTDConstants.FTDS_POLICY_SCHEMAFILE_NOTWELLFORMEDXML:
+				case FTDConstants.FTDS_POLICY_STRINGSFILE_NOTWELLFORMEDXML:
 					oSB.Append(oRes.GetString("IDS_ERROR_POLICYFILEERROR"));
 					break;
 			
-				case -2147205117:
+				case FTDConstants.RNA_XML_DIRECTORY_SERIALIZER_E_CANNOT_LOAD_XML_DOCUMENT:
 					oSB.Append(oRes.GetString("IDS_ERROR_POLICYFILEERROR"));
 					break;
 
@@ -763,13 +763,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				strScopeIdDescriptionString		= "Network";
 			}
 
-			strScopeIdDescriptionString			+= (String)strDescription;
+			strScopeIdDescriptionString			+= strDescription;
 
 			this.GetBackupDestination(strScopeIdDescriptionString,out strLocation);
 
-			string oSA2						= GetScopeAddressByScopeID(strScopeClsid);
-			if(null == (Object)oSA2)	throw new NullReferenceException();
-			DirectoryEntry oDE				= new DirectoryEntry(oSA2);
+			string strScopeADsPath			= GetScopeAddressByScopeID(strScopeClsid);
+			if(null == strScopeADsPath)	throw new NullReferenceException();
+			DirectoryEntry oDE				= new DirectoryEntry(strScopeADsPath);
 			try
 			{
 				IRnaScope oDS					= (IRnaScope)oDE.NativeObject;
