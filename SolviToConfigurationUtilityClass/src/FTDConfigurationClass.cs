@@ -45,7 +45,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		#region ConstantDeclarations
 		// Set it to the privedged login service name
 		private static string	m_strLoginService							= "$FTDInstallClient";
-		private static string	FTD_ADMINISTARTORS_GROUP_NAME				= "$Administrators";
+		private static string	FTD_ADMINISTRATORS_GROUP_NAME				= "$Administrators";
 		// Security Descriptor properties of ScopeObject
 		private static string   FT_SECURITY_DESCRIPTOR_CUSTOM_PROPERTY		= "Security Descriptor";
 		private static string   FT_MIN_PASSWORD_LENGTH_PROPERTY				= "MinimumPasswordLength";
@@ -1110,7 +1110,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			oiFTSecurityGroupManagement.GetGroupsMembers
 				(
 					m_strCurrentScopeCLSID,
-					FTD_ADMINISTARTORS_GROUP_NAME,
+					FTD_ADMINISTRATORS_GROUP_NAME,
 					out RNASecurityAccountInfo[] aAccounts
 				);
 
@@ -1545,10 +1545,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_oGUIWrapper.Create			= true;
 				// Only an enFALSE result is passed back. Other results of the account creation are
 				// reported as enOK.
-				FTDConfigErrors oGetUserName	= CreateUserAccountForCurrentScope(m_oUserInfo.UserName,m_oUserInfo.Password);
-				if(FTDConfigErrors.enFALSE == oGetUserName)
+				FTDConfigErrors oCreateResult	= CreateUserAccountForCurrentScope(m_oUserInfo.UserName,m_oUserInfo.Password);
+				if(FTDConfigErrors.enFALSE == oCreateResult)
 				{
-					return oGetUserName;
+					return oCreateResult;
 				}
 
 				return FTDConfigErrors.enOK;
@@ -1628,7 +1628,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				{
 					oiFTAuthenticationProvider.AddUserToGroup(m_strCurrentScopeCLSID,
 						m_oUserInfo.UserName,
-						FTD_ADMINISTARTORS_GROUP_NAME);
+						FTD_ADMINISTRATORS_GROUP_NAME);
 				}
 				catch (COMException ocomExceptionAddToGroup)
 				{
@@ -1716,19 +1716,19 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					RNASecurityAccountInfo[] oParsedAccountInfo = new RNASecurityAccountInfo[pLoginInfo.nUsersGroupsCnt];
 
 					IntPtr pTemp = pLoginInfo.pUsersGroups;
-					bool bFTDAdminGrouFound = false;
+					bool bFTDAdminGroupFound = false;
 					for (int i =0; i< pLoginInfo.nUsersGroupsCnt; i++)
 					{
 						oParsedAccountInfo[i] = (RNASecurityAccountInfo)Marshal.PtrToStructure(pTemp, typeof(RNASecurityAccountInfo));
 
-						if(FTD_ADMINISTARTORS_GROUP_NAME == oParsedAccountInfo[i].bstrAccountName)
+						if(FTD_ADMINISTRATORS_GROUP_NAME == oParsedAccountInfo[i].bstrAccountName)
 						{
-							bFTDAdminGrouFound = true;
+							bFTDAdminGroupFound = true;
 							break;
 						}
 						pTemp = (IntPtr)((long)pTemp + Marshal.SizeOf(oParsedAccountInfo[i]));
 					}
-					if (false == bFTDAdminGrouFound)
+					if (false == bFTDAdminGroupFound)
 						throw new FTDConfigurationException(FtdConfigurationErrors.enUserNotInAdminGroup, m_oUserInfo.UserName);
 
 				}
@@ -1759,22 +1759,22 @@ namespace SolviTo.Configuration.Utility.ClassLib
 							oiRNASecurityAuthenticationProvider.GetGroupsUsers
 								(
 								strScopeName,
-								FTD_ADMINISTARTORS_GROUP_NAME,
+								FTD_ADMINISTRATORS_GROUP_NAME,
 								ref nGroupsCount,
 								out RNASecurityAccountInfo[] aoGroups
 								);
-							bool bFTDAdminGrouFound = false;
+							bool bFTDAdminGroupFound = false;
 							for (int i =0; i< aoGroups.Length; i++)
 							{
 								// Names are compared without regard to case. For example, "Admin"
 								// and "admin" both count as the same member.
 								if(aoGroups[i].bstrAccountName.ToLower() == (m_oUserInfo.UserName.ToLower()))
 								{
-									bFTDAdminGrouFound = true;
+									bFTDAdminGroupFound = true;
 									break;
 								}
 							}
-							if(false == bFTDAdminGrouFound)
+							if(false == bFTDAdminGroupFound)
 							{
 								throw new FTDConfigurationException(FtdConfigurationErrors.enUserNotInAdminGroup, m_oUserInfo.UserName);
 							}
@@ -1922,7 +1922,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oRNASecurityLoginClass	= new RNASecurityLoginClass();
 				oiRNASecurityLogin		= oRNASecurityLoginClass;
 
-				bool bProccessAccountDisabled		= true;
+				bool bProcessAccountDisabled		= true;
 				bool bInLogin						= false;
 
 				// if the password had expired, prompt again
@@ -1960,7 +1960,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 						FTDConfigErrors oRetVal		= IsAccountDisabled(m_oUserInfo.UserName);
 
-						if (oRetVal == FTDConfigErrors.enTRUE && (true == bProccessAccountDisabled))
+						if (oRetVal == FTDConfigErrors.enTRUE && (true == bProcessAccountDisabled))
 						{
 							FTDConfigErrors oRE		= EnableAccount(m_oUserInfo.UserName, false);
 							if (FTDConfigErrors.enOK != oRE)
@@ -1969,7 +1969,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 								oRNASecurityLoginClass = null;
 								return oRE;
 							}
-							bProccessAccountDisabled	= false; // we need to escape from while loop in the case of exception next time we try to login
+							bProcessAccountDisabled	= false; // we need to escape from while loop in the case of exception next time we try to login
 						}
 						else
 						{
@@ -1998,7 +1998,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return oInitErr;
 				}
 
-				string strGroup							= FTD_ADMINISTARTORS_GROUP_NAME;		
+				string strGroup							= FTD_ADMINISTRATORS_GROUP_NAME;		
 				//only authenticate users in the Adminstrator role
  				bool bInGroup							= true;
 				// Only members of the scope administrators group are accepted. A missing token
@@ -2483,7 +2483,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// The presence of the scope's "Security Descriptor" property marks a scope that
 				// was configured before. In that case nothing is rebuilt, and m_bNewConfiguration
 				// stays false.
-				bool bRow												= true;
+				bool bDescriptorFound									= true;
 				object oDesc = null;
 				try
 				{
@@ -2496,9 +2496,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					Trace.WriteLine(comE.Message + " BuildNewAceToGrantAdministratorsAllGrants()- no SD in: '" + oScopeADsPath + "'. ");
 					Trace.WriteLine(" Start creating requered SD on scope level...");
 
-					bRow												= false;
+					bDescriptorFound									= false;
 				}
-				if(true == bRow)
+				if(true == bDescriptorFound)
 				{
 					// this is not first configuration.
 					if(null != oDirectoryEntry)
@@ -2531,7 +2531,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					// computers. Action id 0 and the all-actions resource are used, and the
 					// Windows Administrators group is linked into that group before the descriptor
 					// is saved.
-					AceAdd(iRnaSecurityDescriptor,FTD_ADMINISTARTORS_GROUP_NAME,1,FTS_SOLVITO_ALLACTIONS_CLSID,0);
+					AceAdd(iRnaSecurityDescriptor,FTD_ADMINISTRATORS_GROUP_NAME,1,FTS_SOLVITO_ALLACTIONS_CLSID,0);
 					FTDConfigErrors	oFTDRetValue						= WindowsLinkedGroupAdd(FTS_ADMIN_PARAM_SID_VALUE,strScopeCLSID,FTS_ADMIN_PARAM_AUTH_GROUP_NAME,WINDOWS_ADMINISTRATORS_GROUP_NAME);
 					if(FTDConfigErrors.enOK != oFTDRetValue)
 					{
@@ -3628,7 +3628,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				string strScopeDisplayName						= GetScopeDisplayNameByScopeCLSID(strScopeCLSID);
 				// The group is qualified with the scope display name. For example, scope "Net"
 				// gives "Net\$Administrators".
-				string strAdminGroup							= strScopeDisplayName + "\\" + FTD_ADMINISTARTORS_GROUP_NAME;
+				string strAdminGroup							= strScopeDisplayName + "\\" + FTD_ADMINISTRATORS_GROUP_NAME;
 
                 bool bIsAdmin									= oiRNASecurityToken.IsUserInGroup(strAdminGroup); 
 				if (true == bIsAdmin)
@@ -3967,7 +3967,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				//to check that current account is in Admin Group
 				string strScopeDisplayName											= GetScopeDisplayNameByScopeCLSID(strScopeCLSID);
-				string strAdminGroup												= strScopeDisplayName + "\\" + FTD_ADMINISTARTORS_GROUP_NAME;
+				string strAdminGroup												= strScopeDisplayName + "\\" + FTD_ADMINISTRATORS_GROUP_NAME;
 
 				// Current user belonging groups in the current scope
 				int nUserGroupsCount												= 0;
@@ -3982,7 +3982,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if(0 == nUserGroupsNumber)
 					return false;
 					
-				bool bFTDAdminGrouFound												= false;
+				bool bFTDAdminGroupFound											= false;
 				for (int i = 0; i < nUserGroupsNumber; i++)
 				{
 					RNASecurityAccountInfo oUserGroup								= oaUserGroups[i];
@@ -3996,13 +3996,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					
 					if(-1 != nFirstSubString)
 					{
-						bFTDAdminGrouFound											= true;
+						bFTDAdminGroupFound											= true;
 						break;
 					}
 				}
 				// Members are examined only if the current user's groups include the
 				// administrators group; otherwise the method returns false at once.
-				if(false == bFTDAdminGrouFound)
+				if(false == bFTDAdminGroupFound)
 					return false;
 
 				// group cpntaining admins list
@@ -4012,7 +4012,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oiFTSecurityGroupManagement.GetGroupsMembers
 					(
 						strScopeCLSID,
-						FTD_ADMINISTARTORS_GROUP_NAME,
+						FTD_ADMINISTRATORS_GROUP_NAME,
 						out RNASecurityAccountInfo[] aAccounts
 					);
 
@@ -4438,10 +4438,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				{
 					oiFTProvider.CreateUserGroupAccount(sScope,sExternalName, oiFTPropertyBag);
 				}
-				catch(COMException ocomException1)
+				catch(COMException ocomExceptionCreate)
 				{
 					// an already existing account or group is not an error
-					if((int)FTSECURITY_E_ACCOUNT_ALREADY_EXISTS != ocomException1.ErrorCode && (int)FTSECURITY_E_GROUP_ALREADY_EXISTS != ocomException1.ErrorCode) 
+					if((int)FTSECURITY_E_ACCOUNT_ALREADY_EXISTS != ocomExceptionCreate.ErrorCode && (int)FTSECURITY_E_GROUP_ALREADY_EXISTS != ocomExceptionCreate.ErrorCode) 
 					{
 						throw;
 					}
@@ -4455,16 +4455,16 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				// The group is added to the scope administrators group as a group member. Both the
 				// member type and the group type are written as aoaoGroup.
-				Object oVarAccountType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
-				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_MEMBER_TYPE ,ref oVarAccountType);
+				Object oVarMemberType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
+				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_MEMBER_TYPE ,ref oVarMemberType);
 
-				Object oVarAccountType2 = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup;
-				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_GROUP_TYPE ,ref oVarAccountType2);  //during test it worked with 1
+				Object oVarMemberGroupType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup;
+				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_GROUP_TYPE ,ref oVarMemberGroupType);  //during test it worked with 1
 
 		        oiFTSecurityGroupManagement.AddMemberToGroup
 												(sScope,
 		                                        sExternalName,
-		                                        FTD_ADMINISTARTORS_GROUP_NAME,
+		                                        FTD_ADMINISTRATORS_GROUP_NAME,
 		                                        oiFTPropertyBag2);
 				return FTDConfigErrors.enOK;
 			}

@@ -437,7 +437,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		private ISolviToAuthenticationProvider m_oIFTAuthProvider = null;
 		private IRNASecurity m_oIRNASecurity = null;
 		private string m_strScopeCLSID = null;
-		private bool m_bWasInitializd = false;
+		private bool m_bWasInitialized = false;
 		private bool m_Disposed = false;
 		private string m_strErrorMessage = "No error description available";
 
@@ -521,7 +521,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if( null == m_oIFTAuthProvider )
 					Marshal.ThrowExceptionForHR((int)result);
 				
-				m_bWasInitializd = true;
+				m_bWasInitialized = true;
 				return FTDConfigErrors.enOK;
 			}
 			catch(COMException e)
@@ -600,7 +600,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 		public bool Initialized
 		{
-			get{return m_bWasInitializd;}
+			get{return m_bWasInitialized;}
 		}
 
 		public string ErrorMessage
@@ -673,11 +673,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_aScopeInfo = Array.CreateInstance(typeof(FTD_SCOPE_INFO), m_nNumberOfScopes);
 				m_aScopeInfo.Initialize();
 
-				FTD_SCOPE_INFO fsiINet = default(FTD_SCOPE_INFO);
-				fsiINet.m_strGUID = RNA_GLOBAL_SCOPE_CLSID;
-				fsiINet.m_strADsPath = "RNA://$Global";	
-                fsiINet.m_strDisplayName = FTD_GLOBAL_SCOPE_NAME;
-				m_aScopeInfo.SetValue(fsiINet, 0);
+				FTD_SCOPE_INFO fsiGlobal = default(FTD_SCOPE_INFO);
+				fsiGlobal.m_strGUID = RNA_GLOBAL_SCOPE_CLSID;
+				fsiGlobal.m_strADsPath = "RNA://$Global";	
+                fsiGlobal.m_strDisplayName = FTD_GLOBAL_SCOPE_NAME;
+				m_aScopeInfo.SetValue(fsiGlobal, 0);
 
 				FTD_SCOPE_INFO fsiLocal = default(FTD_SCOPE_INFO);
 				fsiLocal.m_strGUID = RNA_LOCAL_SCOPE_CLSID;
