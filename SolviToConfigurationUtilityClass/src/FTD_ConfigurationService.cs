@@ -350,7 +350,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 	/// <remarks>
 	/// This class is necessary because COM CAG generator naively creates a constructor
 	/// that releases any object that it retrieves as a result of a query interface and thereby
-	/// causes a crash (ACE-546). Note that the COM object that this class wraps handles
+	/// causes a crash. Note that the COM object that this class wraps handles
 	/// mutual exclusion (the implementation has been hardened against multi-threaded scenarios).
 	/// </remarks>
 	internal class FTOpenDSObjectWrapper: IDisposable, IFTOpenDSObject
@@ -502,24 +502,24 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			try
 			{
-				uint result = 0x8000FFFF;
+				uint hrUnexpected = 0x8000FFFF;
 				RnaDirClientUtilDll.RnaCreateSecurity(m_strScopeCLSID, out m_oIRNASecurity);
 				if( null == m_oIRNASecurity )
-					Marshal.ThrowExceptionForHR((int)result);
+					Marshal.ThrowExceptionForHR((int)hrUnexpected);
 
 				m_oIProviders = m_oIRNASecurity as IRNASecurityProviders;
 				if( null == m_oIProviders)
-					Marshal.ThrowExceptionForHR((int)result);
+					Marshal.ThrowExceptionForHR((int)hrUnexpected);
 
 
 				Guid authProvClsid		= new Guid(FTS_SOLVITO_AUTHENTICATION_PROV_CLSID);
 				m_oIAuthProvider		= m_oIProviders.GetAuthenticationProviderFromClassID(authProvClsid);
 				if( null == m_oIAuthProvider )
-					Marshal.ThrowExceptionForHR((int)result);
+					Marshal.ThrowExceptionForHR((int)hrUnexpected);
 
 				m_oIFTAuthProvider = m_oIAuthProvider as ISolviToAuthenticationProvider;
 				if( null == m_oIFTAuthProvider )
-					Marshal.ThrowExceptionForHR((int)result);
+					Marshal.ThrowExceptionForHR((int)hrUnexpected);
 				
 				m_bWasInitialized = true;
 				return FTDConfigErrors.enOK;
@@ -664,7 +664,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
         private static string FTD_GLOBAL_SCOPE_NAME = "NETWORK";
         private static string FTD_LOCAL_SCOPE_NAME = "LOCAL";
         public Array m_aScopeInfo;
-        private static int m_nNumberOfScopes = 2;
+        private static int m_nNumberOfScopes = FTDConstants.RNA_NUMBER_OF_DIRECTORY_SCOPES;
 
 		public bool Initialize()
 		{
@@ -696,9 +696,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 		public IEnumerator GetEnumerator()
 		{
-			FTDScopeEnumerator ftdScopeEnum = new FTDScopeEnumerator(this);
-			IEnumerator enumerator = (IEnumerator)ftdScopeEnum;
-			return enumerator;
+			return new FTDScopeEnumerator(this);
 			
 		}
 	}
@@ -724,7 +722,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			get
 			{
 				if( m_nCurrentIndex<m_nArrayLen)
-					return m_oScopes.m_aScopeInfo.GetValue((long)m_nCurrentIndex);
+					return m_oScopes.m_aScopeInfo.GetValue(m_nCurrentIndex);
 				else
 					throw new IndexOutOfRangeException();
 			}
@@ -741,7 +739,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		public void Reset()
 		{
 			m_nCurrentIndex = 0;
-			if( (uint)m_nArrayLen!=m_oScopes.m_aScopeInfo.Length)
+			if( m_nArrayLen!=m_oScopes.m_aScopeInfo.Length)
 				throw new InvalidOperationException();
 		}
 	}
@@ -771,13 +769,13 @@ namespace FTTraceHelper
 			traceInformation.Append(" - Unexpected Exception: \n");
 			
 			// Exception messages for exceptions caught inside the inner message of exceptions
-			Exception tempException = e;
+			Exception innermostException = e;
 			while( null != e )
 			{
 				traceInformation.Append('\t');
 				traceInformation.Append(e.Message);
 				traceInformation.Append('\n');
-				tempException = e;
+				innermostException = e;
 				e = e.InnerException;
 			}
 
@@ -798,9 +796,9 @@ namespace FTTraceHelper
 			}
 
 			traceInformation.Append( ": \n" );
-			if( null != tempException )
+			if( null != innermostException )
 			{
-				traceInformation.Append(tempException.StackTrace.ToString());
+				traceInformation.Append(innermostException.StackTrace.ToString());
 			}
 
 			// This writes out this message to the diagnostic log
@@ -1036,7 +1034,7 @@ namespace FTTraceHelper
 			if( i<nMax )
 			{
 				StringBuilder strLog = new StringBuilder("Forced data @ ");
-				strLog.Append(strKey.ToString());
+				strLog.Append(strKey);
 				strLog.Append("\n");
 				Trace.WriteLine(strLog.ToString());
 				return true;
