@@ -274,7 +274,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_oServiceSecurityInterfaces	= new FTDSecurityInterfaces();
 
 				// login service
-				oLoginService				= new FTLoginService(m_strLoginService,(IFTOpenDSObject)m_FTOpenDSServiceWrapper);
+				oLoginService				= new FTLoginService(m_strLoginService,m_FTOpenDSServiceWrapper);
 
 				// Scope info must load before the service login; the login looks up the requested
 				// scope in that information.
@@ -426,7 +426,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServerRegistrationInternalClass oiFTServerRegistrationInternal = new FTServerRegistrationInternalClass();
 
 				IFTServerRegistrationInternal iServerRegistrationInternal = oiFTServerRegistrationInternal;
-				if (null == (Object)iServerRegistrationInternal) 
+				if (null == iServerRegistrationInternal) 
 					throw new NullReferenceException();
 
 				// The current service token is turned into a security-token object. Its IUnknown
@@ -587,7 +587,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServerRegistrationInternalClass oiFTServerRegistrationInternal = new FTServerRegistrationInternalClass();
 
 				IFTServerRegistrationInternal iServerRegistrationInternal = oiFTServerRegistrationInternal;
-				if (null == (Object)iServerRegistrationInternal) 
+				if (null == iServerRegistrationInternal) 
 					throw new NullReferenceException();
 
 				Guid oScopeCLSID						= new Guid(m_oServiceSecurityInterfaces.FTScopeCLSID);
@@ -1103,9 +1103,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider = m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
 
-			Debug.Assert(null != (Object)oiRNASecurityAuthenticationProvider);
+			Debug.Assert(null != oiRNASecurityAuthenticationProvider);
 			IFTSecurityGroupManagement oiFTSecurityGroupManagement = (IFTSecurityGroupManagement)oiRNASecurityAuthenticationProvider;
-			Debug.Assert(null != (Object) oiFTSecurityGroupManagement);
+			Debug.Assert(null != oiFTSecurityGroupManagement);
 
 			oiFTSecurityGroupManagement.GetGroupsMembers
 				(
@@ -1281,11 +1281,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_strUserName						= oWindowsPrincipal.Identity.Name;
 				m_strComputerName					= SystemInformation.ComputerName;
 
-				if (null == (System.Object)m_oLogMgr)
+				if (null == m_oLogMgr)
 				{
 					// Create a RNA Logging Manager object to create the log file
 					m_oLogMgr						= new WelraRix.SolviTo.Diagnostics.PIA.RNADiagnosticLogMgrClass();
-					((WelraRix.SolviTo.Diagnostics.PIA.IRNADiagnosticLogMgrEx)m_oLogMgr).CreateRNADiagnosticLog(m_strComputerName, 
+					m_oLogMgr.CreateRNADiagnosticLog(m_strComputerName, 
 						"SolviTo Directory Configuration", 
 						ref m_oLog);
 	                  
@@ -1298,9 +1298,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(oException, null);
 			}
 
-			Debug.Assert(null != (System.Object)m_oLogMgr);
-			Debug.Assert(null != (System.Object)m_oLog);
-			Debug.Assert(null != (System.Object)m_oLogClass);
+			Debug.Assert(null != m_oLogMgr);
+			Debug.Assert(null != m_oLog);
+			Debug.Assert(null != m_oLogClass);
 		}
 
 		public void LoggingFinalize()
@@ -1312,16 +1312,16 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			try
 			{
-				if (null != (System.Object)m_oLogClass) 
+				if (null != m_oLogClass) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLogClass);
 				m_oLogClass =null;
 
 
-				if (null != (System.Object)m_oLog) 
+				if (null != m_oLog) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLog);
 				m_oLog = null;
 
-				if (null != (System.Object)m_oLogMgr) 
+				if (null != m_oLogMgr) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLogMgr);
 				m_oLogMgr = null;
 			}
@@ -1330,9 +1330,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				Debug.Assert(false,"Unable to release FTDiagnostics COM interfaces");
 				FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(oException, null);
 			}
-			Debug.Assert(null == (System.Object)m_oLogMgr);
-			Debug.Assert(null == (System.Object)m_oLog);
-			Debug.Assert(null == (System.Object)m_oLogClass);
+			Debug.Assert(null == m_oLogMgr);
+			Debug.Assert(null == m_oLog);
+			Debug.Assert(null == m_oLogClass);
 		}
 
 		public void LogMessage(System.Boolean bError, System.String strMessage)
@@ -1344,17 +1344,17 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			// Logging is set up lazily on the first message. If setup fails, the message is
 			// dropped and only traced.
-			if(null == (System.Object)m_oLogClass)
+			if(null == m_oLogClass)
 			{
 				LoggingInitializeStatic();
 			}
 
-			Debug.Assert(null != (System.Object)m_oLogClass);
+			Debug.Assert(null != m_oLogClass);
 			Debug.Assert(null != (System.Object)strMessage);
 
 			try
 			{
-				if (null != (System.Object)m_oLogClass)
+				if (null != m_oLogClass)
 				{
 					// Messages go to the support audience at informational severity, raised to
 					// error severity when bError is true.
@@ -1381,7 +1381,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						m_strComputerName,
 						null, 
 						ref l_Item);
-					m_oLogClass.LogThisItem((WelraRix.SolviTo.Diagnostics.PIA.IRNADiagnosticLogItem)l_Item);
+					m_oLogClass.LogThisItem(l_Item);
 				}
 			}
 			catch(Exception oException)
@@ -1614,7 +1614,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				ISolviToAuthenticationProvider oiFTAuthenticationProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
 
-				if(null == (Object)oiFTAuthenticationProvider) 
+				if(null == oiFTAuthenticationProvider) 
 					throw new NullReferenceException();
 
 				// A user name and password must have been set and validated before the user is
@@ -1751,8 +1751,8 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					{
 						Debug.Assert(null != m_oServiceSecurityInterfaces);
 						IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider = m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
-						Debug.Assert(null != (Object)oiRNASecurityAuthenticationProvider);
-						if(null != (Object)oiRNASecurityAuthenticationProvider)
+						Debug.Assert(null != oiRNASecurityAuthenticationProvider);
+						if(null != oiRNASecurityAuthenticationProvider)
 						{
 							string strScopeName = GetScopeDisplayNameByScopeCLSID(m_strCurrentScopeCLSID);
 							int nGroupsCount = 0;
@@ -2003,7 +2003,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
  				bool bInGroup							= true;
 				// Only members of the scope administrators group are accepted. A missing token
 				// returns enFALSE, and a token outside the group raises enUserNotInAdminGroup.
-				if (null == (Object)oiRNASecurityToken)	return FTDConfigErrors.enFALSE;
+				if (null == oiRNASecurityToken)	return FTDConfigErrors.enFALSE;
 				bInGroup								= oiRNASecurityToken.IsUserInGroup(strGroup);
                     
 				if (false == bInGroup)
@@ -2685,7 +2685,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				iRnaSecurityDescriptor							= oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("LockDownSecurity(); System.InvalidCastException(); iRnaSecurityDescriptor = null");
 					throw new InvalidCastException();
@@ -2784,7 +2784,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				IRNASecurityDescriptor		iRnaSecurityDescriptor = oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("LockDownSecurity(); System.InvalidCastException()");
 					throw new InvalidCastException();
@@ -2920,7 +2920,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				iRnaSecurityDescriptor						= oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("OpenUpSecurity(); System.InvalidCastException(); iRnaSecurityDescriptor = null ");
 					throw new InvalidCastException();
@@ -2977,13 +2977,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					try
 					{
 						ISolviToAuthenticationProvider oiFTAuthenticationProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-						if(null == (Object)oiFTAuthenticationProvider) 
+						if(null == oiFTAuthenticationProvider) 
 							throw new NullReferenceException();
 
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 						IPropertyBag oiPropertyBag = oFTServiceParams;
 
-						Object oVarAccountType					= (FTSecurityAccountTypes)FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
+						Object oVarAccountType					= FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
 						oiPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_TYPE,ref oVarAccountType);
 
 						Object oVarSid							= FTS_AUTH_PARAM_SID_VALUE;
@@ -3074,7 +3074,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if (pUnk != IntPtr.Zero)
 					Marshal.Release(pUnk);
 
-				if (null != (Object)iRnaSecurityDescriptor && Marshal.IsComObject(iRnaSecurityDescriptor))
+				if (null != iRnaSecurityDescriptor && Marshal.IsComObject(iRnaSecurityDescriptor))
 					Marshal.ReleaseComObject(iRnaSecurityDescriptor);
 
 				if (null != oDirectoryEntry)
@@ -3288,7 +3288,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					oiRnaSecurityDescriptor								= oSecurityDescriptorObject as IRNASecurityDescriptor;
 				}
 
-				if(null == (Object)oiRnaSecurityDescriptor)
+				if(null == oiRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("ConfigureFTDContainerSD(); System.InvalidCastException(); iRnaSecurityDescriptor = null");
 					throw new InvalidCastException();
@@ -3490,11 +3490,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				string strScopeCLSID						= m_oServiceSecurityInterfaces.FTScopeCLSID;
 			
 				ISolviToAuthenticationProvider oiFTProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-				if(null == (Object)oiFTProvider) throw new NullReferenceException();
+				if(null == oiFTProvider) throw new NullReferenceException();
 
 				FTServiceParams oFTServiceParams =  new FTServiceParamsClass();
 				IPropertyBag oiFTPropertyBag =  oFTServiceParams as IPropertyBag;
-				if(null == (Object)oiFTPropertyBag) throw new NullReferenceException();
+				if(null == oiFTPropertyBag) throw new NullReferenceException();
 
 				// One flag sets both "locked" and "disabled" to the same value. Callers pass false
 				// to unlock or enable an account.
@@ -3784,7 +3784,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// once the scope list has been copied out.
 				using (FTOpenDSObjectWrapper oFTOpenDSObjectWrapper = new FTOpenDSObjectWrapper())
 				{
-					FTLoginService			oLoginService	= new FTLoginService(m_strLoginService,(IFTOpenDSObject)oFTOpenDSObjectWrapper);
+					FTLoginService			oLoginService	= new FTLoginService(m_strLoginService,oFTOpenDSObjectWrapper);
 					oLoginService.InitializeScopeInfoObject();
 
 					m_oScopesInfo							= oLoginService.ScopesInfo;
@@ -3855,7 +3855,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oRNASecurityLoginClass				= new RNASecurityLoginClass();
 				oiRNASecurityLogin					= oRNASecurityLoginClass;
 
-				if(null == (Object)oiRNASecurityLogin)					throw new FTDConfigurationException();
+				if(null == oiRNASecurityLogin)					throw new FTDConfigurationException();
 
 				try
 				{
@@ -3957,7 +3957,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return false;
 
 				IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider	= m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
-				if(null == (Object)oiRNASecurityAuthenticationProvider) 
+				if(null == oiRNASecurityAuthenticationProvider) 
 					throw new FTDConfigurationException();
 
 				// The scope info must already be loaded, because the display name lookup below
@@ -4242,7 +4242,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				ISolviToAuthenticationProvider oiFTProvider		= m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-				if(null == (Object)oiFTProvider) 
+				if(null == oiFTProvider) 
 				{
 					throw new NullReferenceException();
 				}
@@ -4419,11 +4419,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			FTTrace.TRACEENTRY();
 			ISolviToAuthenticationProvider oiFTProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-			if(null == (Object)oiFTProvider) throw new NullReferenceException();
+			if(null == oiFTProvider) throw new NullReferenceException();
 			FTServiceParamsClass  oFTServiceParams =  new FTServiceParamsClass();
 			IPropertyBag oiFTPropertyBag				=  oFTServiceParams as IPropertyBag;
 
-			Object oVarGroupType					= (FTSecurityAccountTypes)FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
+			Object oVarGroupType					= FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
 			oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_TYPE,ref oVarGroupType);
 
 			Object oVarSid							= sSid;
@@ -4448,17 +4448,17 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				IFTSecurityGroupManagement oiFTSecurityGroupManagement = oiFTProvider as IFTSecurityGroupManagement;
-				if(null == (Object)oiFTSecurityGroupManagement) throw new NullReferenceException();
+				if(null == oiFTSecurityGroupManagement) throw new NullReferenceException();
 
 				FTServiceParamsClass  oFTServiceParams2 =  new FTServiceParamsClass();
 				IPropertyBag oiFTPropertyBag2			=  oFTServiceParams2 as IPropertyBag;
 
 				// The group is added to the scope administrators group as a group member. Both the
 				// member type and the group type are written as aoaoGroup.
-				Object oVarMemberType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
+				Object oVarMemberType = FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
 				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_MEMBER_TYPE ,ref oVarMemberType);
 
-				Object oVarMemberGroupType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup;
+				Object oVarMemberGroupType = FTSecurityAccountObjectTypes.aoaoGroup;
 				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_GROUP_TYPE ,ref oVarMemberGroupType);  //during test it worked with 1
 
 		        oiFTSecurityGroupManagement.AddMemberToGroup
