@@ -1395,8 +1395,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		#region VerificationInterface
 		public bool Forced()
 		{
-			bool f								= false;
-			return f;
+			return false;
 		}
 
 		public void ForcedClear()
@@ -1802,8 +1801,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					// account is locked
 					if ((int)FTSECURITY_E_ACCOUNT_LOCKED == ocomException.ErrorCode)
 					{
-						FTDConfigErrors oRE = EnableAccount(m_oUserInfo.UserName, true);
-						return oRE;
+						return EnableAccount(m_oUserInfo.UserName, true);
 					}
 
 					if (null != m_oGUIWrapper)
@@ -1857,7 +1855,6 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		public int GetMinPasswordLength()
 		{
 			FTTrace.TRACEENTRY();
-			int nPasswordLength = -1;
 			try
 			{
 				if (null == m_oGUIWrapper)
@@ -1877,9 +1874,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					);
 				// The policy value comes back as a short. Any failure to read it falls back to
 				// FT_PSW_MIN_LENG_DEFAULT (6).
-				short nVal							= (short)oVal;
-				nPasswordLength						= (int)nVal;
-				return nPasswordLength;
+				return (short)oVal;
 			}
 			catch (COMException oException)
 			{
@@ -2220,15 +2215,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= m_oUserInfo.UserName;
-				string strPassword		= m_oUserInfo.Password;
-
 				// The current login credentials travel in the property bag under the credential
 				// parameter names that the provider reads.
-				Object oVarUser			= strUser;
+				Object oVarUser			= m_oUserInfo.UserName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword;
+				Object oVarPassword		= m_oUserInfo.Password;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 				m_oServiceSecurityInterfaces.FTAuthenticationProvider.RenameAccount(
@@ -2389,13 +2381,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= m_oUserInfo.UserName;
-				string strPassword		= m_oUserInfo.Password;
-
-				Object oVarUser			= strUser;
+				Object oVarUser			= m_oUserInfo.UserName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword;
+				Object oVarPassword		= m_oUserInfo.Password;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 					oiFTProvider.CreateComputerAccount(m_strCurrentScopeCLSID,strComputerName,oiPropertyBag);
@@ -2641,8 +2630,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			aceInfo.nInheritanceLevel				= 0;
 			aceInfo.bstrAuthProvCLSID				= FTS_SOLVITO_AUTHENTICATION_PROV_CLSID;
 
-			long lRetSD = pISD.AddACE(ref aceInfo);
-			return lRetSD;
+			return pISD.AddACE(ref aceInfo);
 		}
 
 		public FTDConfigErrors InitializeFTDSecuritySettings()
@@ -3747,9 +3735,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return strDisplayName;
 				}
 
-				string strComputerName								= strDisplayName.Remove(nFirstSubString,strScopeDisplayName.Length + 1);
-
-				return strComputerName;
+				return strDisplayName.Remove(nFirstSubString,strScopeDisplayName.Length + 1);
 			}
 			catch(COMException ocomException)
 			{
@@ -4252,13 +4238,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= strLoginName;
-				string strPassword1		= strPassword;
-
-				Object oVarUser			= strUser;
+				Object oVarUser			= strLoginName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword1;
+				Object oVarPassword		= strPassword;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 					oiFTProvider.CreateUserAccount
