@@ -20,7 +20,7 @@ using System.Security;
 
 using Microsoft.Win32;
 
-using SolviTo.Diagnostics.Interop;
+using WelraRix.SolviTo.Diagnostics.PIA;
 using SolviTo.Security.Interop;
 using SolviTo.Directory.Interop;
 using SolviTo.ActiveDS.Interop;
