@@ -20,7 +20,7 @@ using System.Security;
 
 using Microsoft.Win32;
 
-using SolviTo.Diagnostics.Interop;
+using WelraRix.SolviTo.Diagnostics.PIA;
 using SolviTo.Security.Interop;
 using SolviTo.Directory.Interop;
 using SolviTo.ActiveDS.Interop;
@@ -45,7 +45,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		#region ConstantDeclarations
 		// Set it to the privedged login service name
 		private static string	m_strLoginService							= "$FTDInstallClient";
-		private static string	FTD_ADMINISTARTORS_GROUP_NAME				= "$Administrators";
+		private static string	FTD_ADMINISTRATORS_GROUP_NAME				= "$Administrators";
 		// Security Descriptor properties of ScopeObject
 		private static string   FT_SECURITY_DESCRIPTOR_CUSTOM_PROPERTY		= "Security Descriptor";
 		private static string   FT_MIN_PASSWORD_LENGTH_PROPERTY				= "MinimumPasswordLength";
@@ -274,7 +274,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_oServiceSecurityInterfaces	= new FTDSecurityInterfaces();
 
 				// login service
-				oLoginService				= new FTLoginService(m_strLoginService,(IFTOpenDSObject)m_FTOpenDSServiceWrapper);
+				oLoginService				= new FTLoginService(m_strLoginService,m_FTOpenDSServiceWrapper);
 
 				// Scope info must load before the service login; the login looks up the requested
 				// scope in that information.
@@ -410,10 +410,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			try
 			{
-				string strCurrentScopeCLSID = m_oServiceSecurityInterfaces.LoclaScopeCLSID;
+				string strLocalScopeCLSID = m_oServiceSecurityInterfaces.LocalScopeCLSID;
 				string strWorkingScopeCLSID = m_oServiceSecurityInterfaces.FTScopeCLSID;
 				// Nothing needs to change when the working scope already is the local scope.
-				if (strCurrentScopeCLSID == strWorkingScopeCLSID)
+				if (strLocalScopeCLSID == strWorkingScopeCLSID)
 					return FTDConfigErrors.enOK; // we are working with local scope - no need to switch.
 
 				if (null == m_oGUIWrapper)
@@ -426,7 +426,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServerRegistrationInternalClass oiFTServerRegistrationInternal = new FTServerRegistrationInternalClass();
 
 				IFTServerRegistrationInternal iServerRegistrationInternal = oiFTServerRegistrationInternal;
-				if (null == (Object)iServerRegistrationInternal) 
+				if (null == iServerRegistrationInternal) 
 					throw new NullReferenceException();
 
 				// The current service token is turned into a security-token object. Its IUnknown
@@ -437,11 +437,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				IRNASecurity iRNASecurity				= m_oServiceSecurityInterfaces.RNASecurity;
 				IRNASecurityToken iRNASecurityToken		= iRNASecurity.TokenFromString(strToken);
 
-				object IksrnaSecurityToken				= iRNASecurityToken;
-				if (null == IksrnaSecurityToken)
+				object oSecurityToken					= iRNASecurityToken;
+				if (null == oSecurityToken)
 					throw new NullReferenceException();
 
-				IntPtr pUnk								= Marshal.GetIUnknownForObject(IksrnaSecurityToken);
+				IntPtr pUnk								= Marshal.GetIUnknownForObject(oSecurityToken);
 				Object Unk								= Marshal.GetObjectForIUnknown(pUnk);
 
 				// Registering "localhost" points the connection at this machine. The previous
@@ -453,15 +453,15 @@ namespace SolviTo.Configuration.Utility.ClassLib
 																	(
 																		Unk,
 																		ref strArguments, 
-																		out string[] conpation,
+																		out string[] aPreviousServers,
 																		1
 																	);
 				try
 				{
-					int nPropertiesCount						= conpation.Length;
+					int nPropertiesCount						= aPreviousServers.Length;
 					if(0 != nPropertiesCount)
 					{
-						Object oValue							= conpation.GetValue(0);
+						Object oValue							= aPreviousServers.GetValue(0);
 						m_strOldServerComputer					= oValue as string;
 
 						// A missing or unreadable previous primary falls back to "localhost", so
@@ -473,7 +473,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					
 						if(nPropertiesCount >= 2)
 						{
-							Object oVal							= conpation.GetValue(1);
+							Object oVal							= aPreviousServers.GetValue(1);
 							m_strOldBackupComputer				= oVal as string;
 						}
 					}
@@ -571,9 +571,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			try
 			{
-				string strCurrentScopeCLSID	= m_oServiceSecurityInterfaces.LoclaScopeCLSID;
+				string strLocalScopeCLSID	= m_oServiceSecurityInterfaces.LocalScopeCLSID;
 				string strWorkingScopeCLSID	= m_oServiceSecurityInterfaces.FTScopeCLSID;
-				if (strCurrentScopeCLSID == strWorkingScopeCLSID) 
+				if (strLocalScopeCLSID == strWorkingScopeCLSID) 
 					return FTDConfigErrors.enOK; // we are working with local scope - no need to switch.
 
 				if (null == m_oGUIWrapper)
@@ -587,7 +587,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServerRegistrationInternalClass oiFTServerRegistrationInternal = new FTServerRegistrationInternalClass();
 
 				IFTServerRegistrationInternal iServerRegistrationInternal = oiFTServerRegistrationInternal;
-				if (null == (Object)iServerRegistrationInternal) 
+				if (null == iServerRegistrationInternal) 
 					throw new NullReferenceException();
 
 				Guid oScopeCLSID						= new Guid(m_oServiceSecurityInterfaces.FTScopeCLSID);
@@ -596,11 +596,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				IRNASecurity iRNASecurity				= m_oServiceSecurityInterfaces.RNASecurity;
 				IRNASecurityToken iRNASecurityToken		= iRNASecurity.TokenFromString(strToken);
 
-				object IksrnaSecurityToken				= iRNASecurityToken;
-				if (null == IksrnaSecurityToken)
+				object oSecurityToken					= iRNASecurityToken;
+				if (null == oSecurityToken)
 					throw new NullReferenceException();
 
-				IntPtr pUnk								= Marshal.GetIUnknownForObject(IksrnaSecurityToken);
+				IntPtr pUnk								= Marshal.GetIUnknownForObject(oSecurityToken);
 				Object Unk								= Marshal.GetObjectForIUnknown(pUnk);
 
 
@@ -623,7 +623,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 																			(
 																				Unk,
 																				ref strArguments, 
-																				out string[] conpation2,
+																				out string[] aPreviousServers,
 																				0
 																			);
 				}
@@ -699,9 +699,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		///	Method maps the COMException to the localized text for displaying by GUI.
 		/// </summary>
 		/// <param name="exCOM">COMException catched by GUI instance.</param>
-		/// <param name="strParam1">The instance of TaskDialogCOMException</param>
+		/// <param name="strScopeText">Text naming the scope, filled into the read-only directory message</param>
 		/// <returns>Localized text corresponding to ErrorCoode within the COMException</returns>
-		public string MapCOMError(COMException exCOM,string strParam1)
+		public string MapCOMError(COMException exCOM,string strScopeText)
 		{
 			ConfigurationResClass	oRes		= new ConfigurationResClass();
 			StringBuilder			oSB			= new StringBuilder();
@@ -709,8 +709,8 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			switch(exCOM.ErrorCode)
 			{
 				// directory is in read-only mode
-				case -2147213260:
-					oSB.Append(String.Format(oRes.GetString("IDS_ERROR_DIRREADONLY"),strParam1));
+				case FTDConstants.RNA_E_MULTIPLEXORINREADONLYMODE:
+					oSB.Append(String.Format(oRes.GetString("IDS_ERROR_DIRREADONLY"),strScopeText));
 					oSB.Append("\n\n");
 					oSB.Append(oRes.GetString("IDS_CORRECTION_DIRREADONLY"));
 					break;
@@ -721,12 +721,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					oSB.Append(oRes.GetString("IDS_CORRECT_INSUFFICIENTDISKSPACE"));
 					break;
 			
-				case -2147209172:
-				case -2147209171:
+				case FTDConstants.FTDS_POLICY_SCHEMAFILE_NOTWELLFORMEDXML:
+				case FTDConstants.FTDS_POLICY_STRINGSFILE_NOTWELLFORMEDXML:
 					oSB.Append(oRes.GetString("IDS_ERROR_POLICYFILEERROR"));
 					break;
 			
-				case -2147205117:
+				case FTDConstants.RNA_XML_DIRECTORY_SERIALIZER_E_CANNOT_LOAD_XML_DOCUMENT:
 					oSB.Append(oRes.GetString("IDS_ERROR_POLICYFILEERROR"));
 					break;
 
@@ -763,13 +763,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				strScopeIdDescriptionString		= "Network";
 			}
 
-			strScopeIdDescriptionString			+= (String)strDescription;
+			strScopeIdDescriptionString			+= strDescription;
 
 			this.GetBackupDestination(strScopeIdDescriptionString,out strLocation);
 
-			string oSA2						= GetScopeAddressByScopeID(strScopeClsid);
-			if(null == (Object)oSA2)	throw new NullReferenceException();
-			DirectoryEntry oDE				= new DirectoryEntry(oSA2);
+			string strScopeADsPath			= GetScopeAddressByScopeID(strScopeClsid);
+			if(null == strScopeADsPath)	throw new NullReferenceException();
+			DirectoryEntry oDE				= new DirectoryEntry(strScopeADsPath);
 			try
 			{
 				IRnaScope oDS					= (IRnaScope)oDE.NativeObject;
@@ -1103,14 +1103,14 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 			IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider = m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
 
-			Debug.Assert(null != (Object)oiRNASecurityAuthenticationProvider);
+			Debug.Assert(null != oiRNASecurityAuthenticationProvider);
 			IFTSecurityGroupManagement oiFTSecurityGroupManagement = (IFTSecurityGroupManagement)oiRNASecurityAuthenticationProvider;
-			Debug.Assert(null != (Object) oiFTSecurityGroupManagement);
+			Debug.Assert(null != oiFTSecurityGroupManagement);
 
 			oiFTSecurityGroupManagement.GetGroupsMembers
 				(
 					m_strCurrentScopeCLSID,
-					FTD_ADMINISTARTORS_GROUP_NAME,
+					FTD_ADMINISTRATORS_GROUP_NAME,
 					out RNASecurityAccountInfo[] aAccounts
 				);
 
@@ -1281,11 +1281,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_strUserName						= oWindowsPrincipal.Identity.Name;
 				m_strComputerName					= SystemInformation.ComputerName;
 
-				if (null == (System.Object)m_oLogMgr)
+				if (null == m_oLogMgr)
 				{
 					// Create a RNA Logging Manager object to create the log file
 					m_oLogMgr						= new WelraRix.SolviTo.Diagnostics.PIA.RNADiagnosticLogMgrClass();
-					((WelraRix.SolviTo.Diagnostics.PIA.IRNADiagnosticLogMgrEx)m_oLogMgr).CreateRNADiagnosticLog(m_strComputerName, 
+					m_oLogMgr.CreateRNADiagnosticLog(m_strComputerName, 
 						"SolviTo Directory Configuration", 
 						ref m_oLog);
 	                  
@@ -1298,9 +1298,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(oException, null);
 			}
 
-			Debug.Assert(null != (System.Object)m_oLogMgr);
-			Debug.Assert(null != (System.Object)m_oLog);
-			Debug.Assert(null != (System.Object)m_oLogClass);
+			Debug.Assert(null != m_oLogMgr);
+			Debug.Assert(null != m_oLog);
+			Debug.Assert(null != m_oLogClass);
 		}
 
 		public void LoggingFinalize()
@@ -1312,16 +1312,16 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			try
 			{
-				if (null != (System.Object)m_oLogClass) 
+				if (null != m_oLogClass) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLogClass);
 				m_oLogClass =null;
 
 
-				if (null != (System.Object)m_oLog) 
+				if (null != m_oLog) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLog);
 				m_oLog = null;
 
-				if (null != (System.Object)m_oLogMgr) 
+				if (null != m_oLogMgr) 
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oLogMgr);
 				m_oLogMgr = null;
 			}
@@ -1330,9 +1330,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				Debug.Assert(false,"Unable to release FTDiagnostics COM interfaces");
 				FTDiagnosticsHelpers.WriteExceptionToDiagnosticLog(oException, null);
 			}
-			Debug.Assert(null == (System.Object)m_oLogMgr);
-			Debug.Assert(null == (System.Object)m_oLog);
-			Debug.Assert(null == (System.Object)m_oLogClass);
+			Debug.Assert(null == m_oLogMgr);
+			Debug.Assert(null == m_oLog);
+			Debug.Assert(null == m_oLogClass);
 		}
 
 		public void LogMessage(System.Boolean bError, System.String strMessage)
@@ -1344,17 +1344,17 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			// Logging is set up lazily on the first message. If setup fails, the message is
 			// dropped and only traced.
-			if(null == (System.Object)m_oLogClass)
+			if(null == m_oLogClass)
 			{
 				LoggingInitializeStatic();
 			}
 
-			Debug.Assert(null != (System.Object)m_oLogClass);
+			Debug.Assert(null != m_oLogClass);
 			Debug.Assert(null != (System.Object)strMessage);
 
 			try
 			{
-				if (null != (System.Object)m_oLogClass)
+				if (null != m_oLogClass)
 				{
 					// Messages go to the support audience at informational severity, raised to
 					// error severity when bError is true.
@@ -1381,7 +1381,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						m_strComputerName,
 						null, 
 						ref l_Item);
-					m_oLogClass.LogThisItem((WelraRix.SolviTo.Diagnostics.PIA.IRNADiagnosticLogItem)l_Item);
+					m_oLogClass.LogThisItem(l_Item);
 				}
 			}
 			catch(Exception oException)
@@ -1395,8 +1395,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		#region VerificationInterface
 		public bool Forced()
 		{
-			bool f								= false;
-			return f;
+			return false;
 		}
 
 		public void ForcedClear()
@@ -1545,10 +1544,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_oGUIWrapper.Create			= true;
 				// Only an enFALSE result is passed back. Other results of the account creation are
 				// reported as enOK.
-				FTDConfigErrors oGetUserName	= CreateUserAccountForCurrentScope(m_oUserInfo.UserName,m_oUserInfo.Password);
-				if(FTDConfigErrors.enFALSE == oGetUserName)
+				FTDConfigErrors oCreateResult	= CreateUserAccountForCurrentScope(m_oUserInfo.UserName,m_oUserInfo.Password);
+				if(FTDConfigErrors.enFALSE == oCreateResult)
 				{
-					return oGetUserName;
+					return oCreateResult;
 				}
 
 				return FTDConfigErrors.enOK;
@@ -1614,7 +1613,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				ISolviToAuthenticationProvider oiFTAuthenticationProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
 
-				if(null == (Object)oiFTAuthenticationProvider) 
+				if(null == oiFTAuthenticationProvider) 
 					throw new NullReferenceException();
 
 				// A user name and password must have been set and validated before the user is
@@ -1628,7 +1627,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				{
 					oiFTAuthenticationProvider.AddUserToGroup(m_strCurrentScopeCLSID,
 						m_oUserInfo.UserName,
-						FTD_ADMINISTARTORS_GROUP_NAME);
+						FTD_ADMINISTRATORS_GROUP_NAME);
 				}
 				catch (COMException ocomExceptionAddToGroup)
 				{
@@ -1716,19 +1715,19 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					RNASecurityAccountInfo[] oParsedAccountInfo = new RNASecurityAccountInfo[pLoginInfo.nUsersGroupsCnt];
 
 					IntPtr pTemp = pLoginInfo.pUsersGroups;
-					bool bFTDAdminGrouFound = false;
+					bool bFTDAdminGroupFound = false;
 					for (int i =0; i< pLoginInfo.nUsersGroupsCnt; i++)
 					{
 						oParsedAccountInfo[i] = (RNASecurityAccountInfo)Marshal.PtrToStructure(pTemp, typeof(RNASecurityAccountInfo));
 
-						if(FTD_ADMINISTARTORS_GROUP_NAME == oParsedAccountInfo[i].bstrAccountName)
+						if(FTD_ADMINISTRATORS_GROUP_NAME == oParsedAccountInfo[i].bstrAccountName)
 						{
-							bFTDAdminGrouFound = true;
+							bFTDAdminGroupFound = true;
 							break;
 						}
 						pTemp = (IntPtr)((long)pTemp + Marshal.SizeOf(oParsedAccountInfo[i]));
 					}
-					if (false == bFTDAdminGrouFound)
+					if (false == bFTDAdminGroupFound)
 						throw new FTDConfigurationException(FtdConfigurationErrors.enUserNotInAdminGroup, m_oUserInfo.UserName);
 
 				}
@@ -1751,30 +1750,30 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					{
 						Debug.Assert(null != m_oServiceSecurityInterfaces);
 						IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider = m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
-						Debug.Assert(null != (Object)oiRNASecurityAuthenticationProvider);
-						if(null != (Object)oiRNASecurityAuthenticationProvider)
+						Debug.Assert(null != oiRNASecurityAuthenticationProvider);
+						if(null != oiRNASecurityAuthenticationProvider)
 						{
 							string strScopeName = GetScopeDisplayNameByScopeCLSID(m_strCurrentScopeCLSID);
 							int nGroupsCount = 0;
 							oiRNASecurityAuthenticationProvider.GetGroupsUsers
 								(
 								strScopeName,
-								FTD_ADMINISTARTORS_GROUP_NAME,
+								FTD_ADMINISTRATORS_GROUP_NAME,
 								ref nGroupsCount,
 								out RNASecurityAccountInfo[] aoGroups
 								);
-							bool bFTDAdminGrouFound = false;
+							bool bFTDAdminGroupFound = false;
 							for (int i =0; i< aoGroups.Length; i++)
 							{
 								// Names are compared without regard to case. For example, "Admin"
 								// and "admin" both count as the same member.
 								if(aoGroups[i].bstrAccountName.ToLower() == (m_oUserInfo.UserName.ToLower()))
 								{
-									bFTDAdminGrouFound = true;
+									bFTDAdminGroupFound = true;
 									break;
 								}
 							}
-							if(false == bFTDAdminGrouFound)
+							if(false == bFTDAdminGroupFound)
 							{
 								throw new FTDConfigurationException(FtdConfigurationErrors.enUserNotInAdminGroup, m_oUserInfo.UserName);
 							}
@@ -1802,8 +1801,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					// account is locked
 					if ((int)FTSECURITY_E_ACCOUNT_LOCKED == ocomException.ErrorCode)
 					{
-						FTDConfigErrors oRE = EnableAccount(m_oUserInfo.UserName, true);
-						return oRE;
+						return EnableAccount(m_oUserInfo.UserName, true);
 					}
 
 					if (null != m_oGUIWrapper)
@@ -1857,7 +1855,6 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		public int GetMinPasswordLength()
 		{
 			FTTrace.TRACEENTRY();
-			int nPasswordLength = -1;
 			try
 			{
 				if (null == m_oGUIWrapper)
@@ -1877,9 +1874,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					);
 				// The policy value comes back as a short. Any failure to read it falls back to
 				// FT_PSW_MIN_LENG_DEFAULT (6).
-				short nVal							= (short)oVal;
-				nPasswordLength						= (int)nVal;
-				return nPasswordLength;
+				return (short)oVal;
 			}
 			catch (COMException oException)
 			{
@@ -1922,7 +1917,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oRNASecurityLoginClass	= new RNASecurityLoginClass();
 				oiRNASecurityLogin		= oRNASecurityLoginClass;
 
-				bool bProccessAccountDisabled		= true;
+				bool bProcessAccountDisabled		= true;
 				bool bInLogin						= false;
 
 				// if the password had expired, prompt again
@@ -1960,7 +1955,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 						FTDConfigErrors oRetVal		= IsAccountDisabled(m_oUserInfo.UserName);
 
-						if (oRetVal == FTDConfigErrors.enTRUE && (true == bProccessAccountDisabled))
+						if (oRetVal == FTDConfigErrors.enTRUE && (true == bProcessAccountDisabled))
 						{
 							FTDConfigErrors oRE		= EnableAccount(m_oUserInfo.UserName, false);
 							if (FTDConfigErrors.enOK != oRE)
@@ -1969,7 +1964,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 								oRNASecurityLoginClass = null;
 								return oRE;
 							}
-							bProccessAccountDisabled	= false; // we need to escape from while loop in the case of exception next time we try to login
+							bProcessAccountDisabled	= false; // we need to escape from while loop in the case of exception next time we try to login
 						}
 						else
 						{
@@ -1998,12 +1993,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return oInitErr;
 				}
 
-				string strGroup							= FTD_ADMINISTARTORS_GROUP_NAME;		
+				string strGroup							= FTD_ADMINISTRATORS_GROUP_NAME;		
 				//only authenticate users in the Adminstrator role
  				bool bInGroup							= true;
 				// Only members of the scope administrators group are accepted. A missing token
 				// returns enFALSE, and a token outside the group raises enUserNotInAdminGroup.
-				if (null == (Object)oiRNASecurityToken)	return FTDConfigErrors.enFALSE;
+				if (null == oiRNASecurityToken)	return FTDConfigErrors.enFALSE;
 				bInGroup								= oiRNASecurityToken.IsUserInGroup(strGroup);
                     
 				if (false == bInGroup)
@@ -2220,15 +2215,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= m_oUserInfo.UserName;
-				string strPassword		= m_oUserInfo.Password;
-
 				// The current login credentials travel in the property bag under the credential
 				// parameter names that the provider reads.
-				Object oVarUser			= strUser;
+				Object oVarUser			= m_oUserInfo.UserName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword;
+				Object oVarPassword		= m_oUserInfo.Password;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 				m_oServiceSecurityInterfaces.FTAuthenticationProvider.RenameAccount(
@@ -2389,13 +2381,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= m_oUserInfo.UserName;
-				string strPassword		= m_oUserInfo.Password;
-
-				Object oVarUser			= strUser;
+				Object oVarUser			= m_oUserInfo.UserName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword;
+				Object oVarPassword		= m_oUserInfo.Password;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 					oiFTProvider.CreateComputerAccount(m_strCurrentScopeCLSID,strComputerName,oiPropertyBag);
@@ -2483,7 +2472,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// The presence of the scope's "Security Descriptor" property marks a scope that
 				// was configured before. In that case nothing is rebuilt, and m_bNewConfiguration
 				// stays false.
-				bool bRow												= true;
+				bool bDescriptorFound									= true;
 				object oDesc = null;
 				try
 				{
@@ -2496,9 +2485,9 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					Trace.WriteLine(comE.Message + " BuildNewAceToGrantAdministratorsAllGrants()- no SD in: '" + oScopeADsPath + "'. ");
 					Trace.WriteLine(" Start creating requered SD on scope level...");
 
-					bRow												= false;
+					bDescriptorFound									= false;
 				}
-				if(true == bRow)
+				if(true == bDescriptorFound)
 				{
 					// this is not first configuration.
 					if(null != oDirectoryEntry)
@@ -2531,7 +2520,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					// computers. Action id 0 and the all-actions resource are used, and the
 					// Windows Administrators group is linked into that group before the descriptor
 					// is saved.
-					AceAdd(iRnaSecurityDescriptor,FTD_ADMINISTARTORS_GROUP_NAME,1,FTS_SOLVITO_ALLACTIONS_CLSID,0);
+					AceAdd(iRnaSecurityDescriptor,FTD_ADMINISTRATORS_GROUP_NAME,1,FTS_SOLVITO_ALLACTIONS_CLSID,0);
 					FTDConfigErrors	oFTDRetValue						= WindowsLinkedGroupAdd(FTS_ADMIN_PARAM_SID_VALUE,strScopeCLSID,FTS_ADMIN_PARAM_AUTH_GROUP_NAME,WINDOWS_ADMINISTRATORS_GROUP_NAME);
 					if(FTDConfigErrors.enOK != oFTDRetValue)
 					{
@@ -2641,8 +2630,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			aceInfo.nInheritanceLevel				= 0;
 			aceInfo.bstrAuthProvCLSID				= FTS_SOLVITO_AUTHENTICATION_PROV_CLSID;
 
-			long lRetSD = pISD.AddACE(ref aceInfo);
-			return lRetSD;
+			return pISD.AddACE(ref aceInfo);
 		}
 
 		public FTDConfigErrors InitializeFTDSecuritySettings()
@@ -2685,7 +2673,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				iRnaSecurityDescriptor							= oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("LockDownSecurity(); System.InvalidCastException(); iRnaSecurityDescriptor = null");
 					throw new InvalidCastException();
@@ -2784,7 +2772,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				IRNASecurityDescriptor		iRnaSecurityDescriptor = oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("LockDownSecurity(); System.InvalidCastException()");
 					throw new InvalidCastException();
@@ -2920,7 +2908,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				iRnaSecurityDescriptor						= oSecurityDescriptorObject as IRNASecurityDescriptor;
-				if(null == (Object)iRnaSecurityDescriptor)
+				if(null == iRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("OpenUpSecurity(); System.InvalidCastException(); iRnaSecurityDescriptor = null ");
 					throw new InvalidCastException();
@@ -2977,13 +2965,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					try
 					{
 						ISolviToAuthenticationProvider oiFTAuthenticationProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-						if(null == (Object)oiFTAuthenticationProvider) 
+						if(null == oiFTAuthenticationProvider) 
 							throw new NullReferenceException();
 
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 						IPropertyBag oiPropertyBag = oFTServiceParams;
 
-						Object oVarAccountType					= (FTSecurityAccountTypes)FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
+						Object oVarAccountType					= FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
 						oiPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_TYPE,ref oVarAccountType);
 
 						Object oVarSid							= FTS_AUTH_PARAM_SID_VALUE;
@@ -3074,7 +3062,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if (pUnk != IntPtr.Zero)
 					Marshal.Release(pUnk);
 
-				if (null != (Object)iRnaSecurityDescriptor && Marshal.IsComObject(iRnaSecurityDescriptor))
+				if (null != iRnaSecurityDescriptor && Marshal.IsComObject(iRnaSecurityDescriptor))
 					Marshal.ReleaseComObject(iRnaSecurityDescriptor);
 
 				if (null != oDirectoryEntry)
@@ -3288,7 +3276,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					oiRnaSecurityDescriptor								= oSecurityDescriptorObject as IRNASecurityDescriptor;
 				}
 
-				if(null == (Object)oiRnaSecurityDescriptor)
+				if(null == oiRnaSecurityDescriptor)
 				{
 					Trace.WriteLine("ConfigureFTDContainerSD(); System.InvalidCastException(); iRnaSecurityDescriptor = null");
 					throw new InvalidCastException();
@@ -3479,7 +3467,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 		protected FTDConfigErrors EnableAccount(
 			string strUserName,
-			bool bEnable
+			bool bLockAndDisable
 			)
 		{
 			FTTrace.TRACEENTRY();
@@ -3489,25 +3477,22 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// provider, not the current user's.
 				string strScopeCLSID						= m_oServiceSecurityInterfaces.FTScopeCLSID;
 			
-				ISolviToAuthenticationProvider oFTOpenDSProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-				if(null == (Object)oFTOpenDSProvider) throw new NullReferenceException();
+				ISolviToAuthenticationProvider oiFTProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
+				if(null == oiFTProvider) throw new NullReferenceException();
 
 				FTServiceParams oFTServiceParams =  new FTServiceParamsClass();
 				IPropertyBag oiFTPropertyBag =  oFTServiceParams as IPropertyBag;
-				if(null == (Object)oiFTPropertyBag) throw new NullReferenceException();
+				if(null == oiFTPropertyBag) throw new NullReferenceException();
 
 				// One flag sets both "locked" and "disabled" to the same value. Callers pass false
 				// to unlock or enable an account.
-				bool b1 = bEnable;
-				bool b2 = bEnable;
+				Object oAccountLocked = bLockAndDisable;
+				Object oAccountDisabled = bLockAndDisable;
 
-				Object o1 = b1;
-				Object o2 = b2;
+				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_LOCKED,ref oAccountLocked);
+				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_DISABLED,ref oAccountDisabled);	  
 
-				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_LOCKED,ref o1);
-				oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_DISABLED,ref o2);	  
-
-				oFTOpenDSProvider.SetUserAccountProperties(strScopeCLSID, strUserName, oiFTPropertyBag);
+				oiFTProvider.SetUserAccountProperties(strScopeCLSID, strUserName, oiFTPropertyBag);
 				return FTDConfigErrors.enOK;
 			}
 			catch (COMException ocomException)
@@ -3631,7 +3616,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				string strScopeDisplayName						= GetScopeDisplayNameByScopeCLSID(strScopeCLSID);
 				// The group is qualified with the scope display name. For example, scope "Net"
 				// gives "Net\$Administrators".
-				string strAdminGroup							= strScopeDisplayName + "\\" + FTD_ADMINISTARTORS_GROUP_NAME;
+				string strAdminGroup							= strScopeDisplayName + "\\" + FTD_ADMINISTRATORS_GROUP_NAME;
 
                 bool bIsAdmin									= oiRNASecurityToken.IsUserInGroup(strAdminGroup); 
 				if (true == bIsAdmin)
@@ -3750,9 +3735,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return strDisplayName;
 				}
 
-				string strComputerName								= strDisplayName.Remove(nFirstSubString,strScopeDisplayName.Length + 1);
-
-				return strComputerName;
+				return strDisplayName.Remove(nFirstSubString,strScopeDisplayName.Length + 1);
 			}
 			catch(COMException ocomException)
 			{
@@ -3787,7 +3770,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// once the scope list has been copied out.
 				using (FTOpenDSObjectWrapper oFTOpenDSObjectWrapper = new FTOpenDSObjectWrapper())
 				{
-					FTLoginService			oLoginService	= new FTLoginService(m_strLoginService,(IFTOpenDSObject)oFTOpenDSObjectWrapper);
+					FTLoginService			oLoginService	= new FTLoginService(m_strLoginService,oFTOpenDSObjectWrapper);
 					oLoginService.InitializeScopeInfoObject();
 
 					m_oScopesInfo							= oLoginService.ScopesInfo;
@@ -3858,7 +3841,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oRNASecurityLoginClass				= new RNASecurityLoginClass();
 				oiRNASecurityLogin					= oRNASecurityLoginClass;
 
-				if(null == (Object)oiRNASecurityLogin)					throw new FTDConfigurationException();
+				if(null == oiRNASecurityLogin)					throw new FTDConfigurationException();
 
 				try
 				{
@@ -3960,7 +3943,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					return false;
 
 				IRNASecurityAuthenticationProvider oiRNASecurityAuthenticationProvider	= m_oServiceSecurityInterfaces.RNASecurityAuthenticationProvider;
-				if(null == (Object)oiRNASecurityAuthenticationProvider) 
+				if(null == oiRNASecurityAuthenticationProvider) 
 					throw new FTDConfigurationException();
 
 				// The scope info must already be loaded, because the display name lookup below
@@ -3970,7 +3953,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				//to check that current account is in Admin Group
 				string strScopeDisplayName											= GetScopeDisplayNameByScopeCLSID(strScopeCLSID);
-				string strAdminGroup												= strScopeDisplayName + "\\" + FTD_ADMINISTARTORS_GROUP_NAME;
+				string strAdminGroup												= strScopeDisplayName + "\\" + FTD_ADMINISTRATORS_GROUP_NAME;
 
 				// Current user belonging groups in the current scope
 				int nUserGroupsCount												= 0;
@@ -3985,7 +3968,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				if(0 == nUserGroupsNumber)
 					return false;
 					
-				bool bFTDAdminGrouFound												= false;
+				bool bFTDAdminGroupFound											= false;
 				for (int i = 0; i < nUserGroupsNumber; i++)
 				{
 					RNASecurityAccountInfo oUserGroup								= oaUserGroups[i];
@@ -3999,13 +3982,13 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					
 					if(-1 != nFirstSubString)
 					{
-						bFTDAdminGrouFound											= true;
+						bFTDAdminGroupFound											= true;
 						break;
 					}
 				}
 				// Members are examined only if the current user's groups include the
 				// administrators group; otherwise the method returns false at once.
-				if(false == bFTDAdminGrouFound)
+				if(false == bFTDAdminGroupFound)
 					return false;
 
 				// group cpntaining admins list
@@ -4015,7 +3998,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oiFTSecurityGroupManagement.GetGroupsMembers
 					(
 						strScopeCLSID,
-						FTD_ADMINISTARTORS_GROUP_NAME,
+						FTD_ADMINISTRATORS_GROUP_NAME,
 						out RNASecurityAccountInfo[] aAccounts
 					);
 
@@ -4245,7 +4228,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				ISolviToAuthenticationProvider oiFTProvider		= m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-				if(null == (Object)oiFTProvider) 
+				if(null == oiFTProvider) 
 				{
 					throw new NullReferenceException();
 				}
@@ -4255,13 +4238,10 @@ namespace SolviTo.Configuration.Utility.ClassLib
 						FTServiceParamsClass oFTServiceParams = new FTServiceParamsClass();
 				IPropertyBag oiPropertyBag = oFTServiceParams;
 
-				string strUser			= strLoginName;
-				string strPassword1		= strPassword;
-
-				Object oVarUser			= strUser;
+				Object oVarUser			= strLoginName;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_USER, ref oVarUser);
 				
-				Object oVarPassword		= strPassword1;
+				Object oVarPassword		= strPassword;
 				oiPropertyBag.Write(FTS_AUTH_USE_CRED_PASSWORD, ref oVarPassword);
 
 					oiFTProvider.CreateUserAccount
@@ -4422,11 +4402,11 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		{
 			FTTrace.TRACEENTRY();
 			ISolviToAuthenticationProvider oiFTProvider = m_oServiceSecurityInterfaces.FTAuthenticationProvider;
-			if(null == (Object)oiFTProvider) throw new NullReferenceException();
+			if(null == oiFTProvider) throw new NullReferenceException();
 			FTServiceParamsClass  oFTServiceParams =  new FTServiceParamsClass();
 			IPropertyBag oiFTPropertyBag				=  oFTServiceParams as IPropertyBag;
 
-			Object oVarGroupType					= (FTSecurityAccountTypes)FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
+			Object oVarGroupType					= FTSecurityAccountTypes.faAccountTypeWindowsIntegrated;
 			oiFTPropertyBag.Write(FTS_AUTH_PARAM_ACCOUNT_TYPE,ref oVarGroupType);
 
 			Object oVarSid							= sSid;
@@ -4441,33 +4421,33 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				{
 					oiFTProvider.CreateUserGroupAccount(sScope,sExternalName, oiFTPropertyBag);
 				}
-				catch(COMException ocomException1)
+				catch(COMException ocomExceptionCreate)
 				{
 					// an already existing account or group is not an error
-					if((int)FTSECURITY_E_ACCOUNT_ALREADY_EXISTS != ocomException1.ErrorCode && (int)FTSECURITY_E_GROUP_ALREADY_EXISTS != ocomException1.ErrorCode) 
+					if((int)FTSECURITY_E_ACCOUNT_ALREADY_EXISTS != ocomExceptionCreate.ErrorCode && (int)FTSECURITY_E_GROUP_ALREADY_EXISTS != ocomExceptionCreate.ErrorCode) 
 					{
 						throw;
 					}
 				}
 
 				IFTSecurityGroupManagement oiFTSecurityGroupManagement = oiFTProvider as IFTSecurityGroupManagement;
-				if(null == (Object)oiFTSecurityGroupManagement) throw new NullReferenceException();
+				if(null == oiFTSecurityGroupManagement) throw new NullReferenceException();
 
 				FTServiceParamsClass  oFTServiceParams2 =  new FTServiceParamsClass();
 				IPropertyBag oiFTPropertyBag2			=  oFTServiceParams2 as IPropertyBag;
 
 				// The group is added to the scope administrators group as a group member. Both the
 				// member type and the group type are written as aoaoGroup.
-				Object oVarAccountType = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
-				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_MEMBER_TYPE ,ref oVarAccountType);
+				Object oVarMemberType = FTSecurityAccountObjectTypes.aoaoGroup; //during test it worked with 1
+				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_MEMBER_TYPE ,ref oVarMemberType);
 
-				Object oVarAccountType2 = (FTSecurityAccountObjectTypes)FTSecurityAccountObjectTypes.aoaoGroup;
-				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_GROUP_TYPE ,ref oVarAccountType2);  //during test it worked with 1
+				Object oVarMemberGroupType = FTSecurityAccountObjectTypes.aoaoGroup;
+				oiFTPropertyBag2.Write(FTS_AUTH_PARAM_GROUP_TYPE ,ref oVarMemberGroupType);  //during test it worked with 1
 
 		        oiFTSecurityGroupManagement.AddMemberToGroup
 												(sScope,
 		                                        sExternalName,
-		                                        FTD_ADMINISTARTORS_GROUP_NAME,
+		                                        FTD_ADMINISTRATORS_GROUP_NAME,
 		                                        oiFTPropertyBag2);
 				return FTDConfigErrors.enOK;
 			}
