@@ -466,7 +466,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 						// A missing or unreadable previous primary falls back to "localhost", so
 						// the switch back has a target.
-						if (null == (Object)m_strOldServerComputer)
+						if (null == m_strOldServerComputer)
 						{
 							m_strOldServerComputer				=  "localhost";
 						}
@@ -787,16 +787,16 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					strMessageToLog		= String.Format(oRes.GetString("IDS_SUCCESS_BACKEDUP"),"Local",strLocation);
 				}
 
-				Debug.Assert(null != (Object)strMessageToLog);
+				Debug.Assert(null != strMessageToLog);
 				LogMessage(false,strMessageToLog);
 			}
 			catch(Exception ex)
 			{
-				Debug.Assert(null != (Object)strScopeIdDescriptionString);
+				Debug.Assert(null != strScopeIdDescriptionString);
 				StringBuilder			oSB			= new StringBuilder();
 
 				// build exceptions string from optional information + exception information
-				if(null != (Object)strLocation)
+				if(null != strLocation)
 				{
 					oSB.Append(String.Format(oRes.GetString("IDES_BACKUPLOCATION_ERROR"),strScopeIdDescriptionString,strLocation));
 				}
@@ -821,7 +821,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		private void GetBackupDestination(string strRoot,out string strFull)
 		{
 			FTTrace.TRACEENTRY();
-			Debug.Assert(null != (Object)strRoot);
+			Debug.Assert(null != strRoot);
 			strFull					= null;
 			StringBuilder strName	= new StringBuilder();
 			try
@@ -911,7 +911,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			bool bRes							= true;
 
 			string strScopeADsPath				= GetScopeAddressByScopeID(strScopeClsid);
-			if(null == (Object)strScopeADsPath)	throw new NullReferenceException();
+			if(null == strScopeADsPath)	throw new NullReferenceException();
 
 			DirectoryEntry oDE					= new DirectoryEntry(strScopeADsPath);
 
@@ -1350,7 +1350,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 			}
 
 			Debug.Assert(null != m_oLogClass);
-			Debug.Assert(null != (System.Object)strMessage);
+			Debug.Assert(null != strMessage);
 
 			try
 			{
@@ -2308,7 +2308,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				// A null path suffix with no exception means the provider knows no computer
 				// account for this name. That case is reported as enFALSE with the status
 				// enNewComputer, not as an error.
-				if (null == (Object)strPropertyBagPathSuffix)
+				if (null == strPropertyBagPathSuffix)
 				{
 					Trace.WriteLine ("Computer account wasn't found. ");
 					m_nComputerStatus = FTDComputerStatus.enNewComputer;
@@ -2462,7 +2462,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				m_bNewConfiguration										= false;
 				string oScopeADsPath									= GetScopeAddressByScopeID(strScopeCLSID);
-				if(null == (Object)oScopeADsPath)	throw new NullReferenceException();
+				if(null == oScopeADsPath)	throw new NullReferenceException();
 				
 				DirectoryEntry oDirectoryEntry							= new DirectoryEntry(oScopeADsPath);
 
@@ -2651,7 +2651,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				m_nSettingsStatus								= FTDSettingsStatus.enUndefined;
 
 				string oScopeADsPath							= GetScopeAddressByScopeID(m_oCurrentUserSecurityInterfaces.FTScopeCLSID);
-				if(null == (Object)oScopeADsPath)	throw new NullReferenceException();
+				if(null == oScopeADsPath)	throw new NullReferenceException();
 
 				oDirectoryEntry									= new DirectoryEntry(oScopeADsPath);
 
@@ -2750,7 +2750,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 					throw new FTDConfigurationException();
 
 				string oScopeADsPath						= GetScopeAddressByScopeID(m_oCurrentUserSecurityInterfaces.FTScopeCLSID);
-				if(null == (Object)oScopeADsPath)	throw new NullReferenceException();
+				if(null == oScopeADsPath)	throw new NullReferenceException();
 
 				DirectoryEntry oDirectoryEntry				= new DirectoryEntry(oScopeADsPath);
 
@@ -2887,7 +2887,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				string oScopeADsPath						= GetScopeAddressByScopeID(m_oCurrentUserSecurityInterfaces.FTScopeCLSID);
-				if(null == (Object)oScopeADsPath) throw new FTDConfigurationException(FtdConfigurationErrors.enGeneralInternalError);
+				if(null == oScopeADsPath) throw new FTDConfigurationException(FtdConfigurationErrors.enGeneralInternalError);
 
 				oDirectoryEntry								= new DirectoryEntry(oScopeADsPath);
 
@@ -3086,7 +3086,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				string oScopeADsPath						= GetScopeAddressByScopeID(m_oCurrentUserSecurityInterfaces.FTScopeCLSID);
-				if(null == (Object)oScopeADsPath)	throw new NullReferenceException();
+				if(null == oScopeADsPath)	throw new NullReferenceException();
 
 				string oContainerFullAddress				= oScopeADsPath+"/"+FTS_SYSTEM_CONTAINER_NAME + "/" + FTS_POLICY_CONTAINER_NAME;
 
@@ -3149,7 +3149,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				}
 
 				string oScopeADsPath	= GetScopeAddressByScopeID(m_oCurrentUserSecurityInterfaces.FTScopeCLSID);
-				if(null == (Object)oScopeADsPath)	throw new NullReferenceException();
+				if(null == oScopeADsPath)	throw new NullReferenceException();
 
 				string oContainerFullAddress	= oScopeADsPath+"/"+FTS_SYSTEM_CONTAINER_NAME + "/" + FTS_TOPOLOGY_CONTAINER_NAME;
 
@@ -3383,7 +3383,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 				oiPropertyBag.Write("ForceRestoreEvent", ref oVarTransaction);
 
 				string strScopeADSPath = GetScopeAddressByScopeID(m_strCurrentScopeCLSID);
-				if(null == (Object)strScopeADSPath)	throw new NullReferenceException();
+				if(null == strScopeADSPath)	throw new NullReferenceException();
 
 				using(DirectoryEntry oDE					= new DirectoryEntry(strScopeADSPath))
 				{
@@ -4363,7 +4363,7 @@ namespace SolviTo.Configuration.Utility.ClassLib
 
 				// A missing resource string is reported as enResourcesNotInitialized, and null is
 				// returned.
-				if (null == (Object)strMessage) 
+				if (null == strMessage) 
 					throw new FTDConfigurationException(FtdConfigurationErrors.enResourcesNotInitialized);
 
 				return strMessage;
