@@ -16,6 +16,7 @@ namespace SolviTo.Directory.Interop
         /// SizeParamIndex = 0 sizes pIFTDActionGroup by nElems. pnFetched gives how many entries
         /// were filled, which can be fewer near the end.
         /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Next([In] uint nElems,
                                         [Out, MarshalAs(UnmanagedType.LPArray,
                                          ArraySubType = UnmanagedType.Interface, SizeParamIndex = 0)] IFTDActionGroup[] pIFTDActionGroup,
