@@ -50,6 +50,10 @@ namespace Program.Tests
 
 				id = new SessionID { Name = "SolviTo Diagnostics", SessionInformation = "", Filter = "severity = 1", LCID = 127 };
 				Assert.Equal(new[] { "message rsError" }, Texts(oReader.RetreiveRecords(ref id, 0, 0, 0, 10)));
+
+				// Another event log of the machine is not handed out.
+				id = new SessionID { Name = "Application", SessionInformation = "", LCID = 127 };
+				Assert.Throws<UnauthorizedAccessException>(() => oReader.RetreiveRecords(ref id, 0, 0, 0, 10));
 			}
 			finally
 			{

@@ -19,6 +19,9 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
         // Session Information formats
         enum SessionStatus { ssEmpty = 0, ssValid = 1, ssBOF = 2, ssEOF = 3 };
 
+        // The one event log served: the remoting endpoint knows no caller whose rights it could check
+        private const string DIAGNOSTICS_LOG_NAME = "SolviTo Diagnostics";
+
         [DllImport("OLE32.DLL", ExactSpelling = true)]
         public static extern int CreateStreamOnHGlobal(
             int hGlobal,
@@ -243,6 +246,9 @@ namespace WelraRix.SolviTo.Diagnostics.Reader
 
         public ArrayList RetreiveRecords(ref SessionID id, int nDir, int nPos, int nOffset, int nSamplesRequested)
         {
+            if (0 != string.Compare(id.Name, DIAGNOSTICS_LOG_NAME, true))
+                throw new UnauthorizedAccessException("Only the " + DIAGNOSTICS_LOG_NAME + " log can be read.");
+
             Thread.CurrentThread.CurrentCulture = new CultureInfo(GetSystemDefaultLCID());
             RNADiagnosticDirection enmDirection = (RNADiagnosticDirection)nDir;
             RNADiagnosticPosition enmPosition = (RNADiagnosticPosition)nPos;

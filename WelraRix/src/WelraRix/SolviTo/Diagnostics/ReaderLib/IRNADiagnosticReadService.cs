@@ -9,7 +9,8 @@ namespace WelraRix.SolviTo.Diagnostics.ReaderLib
     public interface IRNADiagnosticReadService
     {
         /// <summary>
-        /// Reads up to nSamplesRequested records of the log id.Name, from the position nPos
+        /// Reads up to nSamplesRequested records of the log id.Name, which must be the diagnostics
+        /// log "SolviTo Diagnostics" (else UnauthorizedAccessException), from the position nPos
         /// (an RNADiagnosticPosition) moved by nOffset, in the direction nDir (an
         /// RNADiagnosticDirection), keeping those that pass id.Filter. Each record is a marshaled
         /// log item (byte[]); null when none. id.SessionInformation is updated to where the read
