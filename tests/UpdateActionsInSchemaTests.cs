@@ -54,7 +54,11 @@ namespace Program.Tests
 			oStart.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(m_strDir, "data");
 			using (Process oProcess = Process.Start(oStart))
 			{
-				oProcess.WaitForExit();
+				if (!oProcess.WaitForExit(60000))
+				{
+					oProcess.Kill();
+					Assert.Fail("UpdateActionsInSchema.exe /silent did not end.");
+				}
 				return oProcess.ExitCode;
 			}
 		}
@@ -104,6 +108,16 @@ namespace Program.Tests
 			// The process's exit status keeps the low 8 bits of 10005 (Error_InputDataFilesNotFound).
 			Assert.Equal(10005 & 0xFF, RunSilent("Bad.xml"));
 			Assert.Empty(Load("Local", "FTDSchema.xml").SelectNodes("//Action"));
+		}
+
+		[Fact]
+		public void LogFolderThatCannotBeCreatedEndsWith10000()
+		{
+			// A file stands where the log folder's parent goes.
+			Directory.CreateDirectory(Path.Combine(m_strDir, "data"));
+			File.WriteAllText(Path.Combine(m_strDir, "data", "Fenlevio"), "");
+			// The low 8 bits of 10000 (Error_UnhandledException).
+			Assert.Equal(10000 & 0xFF, RunSilent("UpdateActions.xml"));
 		}
 
 		[Fact]

@@ -788,10 +788,15 @@ namespace UpdateActionsInSchema {
                 // Setup the logging system
                 if ( m_mode == ExecutionMode.Silent ) {
                     // In silent mode every message goes to the log file, so the log must be open
-                    // before any message is shown. If opening fails, the form is never closed here
-                    // and the return code already holds the logging error.
+                    // before any message is shown. If opening fails, the form is closed and the
+                    // return code already holds the logging error.
                     bReturnValue = this.OpenLogFile();
-                    if ( false == bReturnValue ) return;
+                    if ( false == bReturnValue ) {
+                        // Close this form
+                        this.Close();
+
+                        return;
+                    }
                 }
 
                 bool bVersionGreaterThanCPR6 = false;
