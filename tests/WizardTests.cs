@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using System.Xml;
 using DirConfigUtilityUI;
 using FtdConfigurationWizard;
 using ServerStandIns;
@@ -198,6 +199,29 @@ namespace Program.Tests
 			Assert.Equal(0, Press(oWizard, "Run_Click"));
 			AssertLocalSummary(oWizard);
 			LocalAccounts().LoginUser("expiredadmin", "renewed1", LOCAL, out AccountLoginInfo oLoginInfo);
+		}
+
+		/// <summary>
+		/// The open-up screen's settings fail (the local topology container's descriptor can't be
+		/// read): the error summary stays, and no policy is installed.
+		/// </summary>
+		[Fact]
+		public void LocalOpenUpFailingEndsAtErrorSummaryWithoutPolicy()
+		{
+			XmlDocument oSeed = new XmlDocument();
+			oSeed.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandInData.xml"));
+			XmlElement oDescriptor = oSeed.CreateElement("Property");
+			oDescriptor.SetAttribute("Name", "Security Descriptor");
+			oDescriptor.SetAttribute("Type", "VT_BSTR");
+			oSeed.SelectSingleNode("//Scope[@Name='$Local']//Object[@Name='$Topology']").AppendChild(oDescriptor);
+			string strSeed = Path.Combine(Path.GetTempPath(), "WizardTests-BadTopology.xml");
+			oSeed.Save(strSeed);
+
+			ConfigUtilWizard oWizard = AtLocalLogin(strSeed, "admin", "admin123");
+			Assert.Equal(1, Press(oWizard, "Run_Click"));
+			SummaryControl oSummary = Field<SummaryControl>(oWizard, "m_oSummaryControl");
+			Assert.Contains("Failed step: Set permissions for the local directory", oSummary.Controls.Find("lblErrorDescription", true)[0].Text);
+			Assert.Throws<COMException>(() => ((IADs)new DirectoryEntry("RNA://$Local/$System/$Policies").NativeObject).Get("DataPath"));
 		}
 
 		[Fact]

@@ -1066,6 +1066,13 @@ namespace FtdConfigurationWizard
 						if (m_bOpenUpActive) 
 						{
 							m_oOpenUpStep.btnGo_Click();
+
+							// A failing OK handler has already shown the error summary.
+							if (FtdConfigErrorStatus.enRequestToTerminate == m_nErrorStatus)
+							{
+								this.Cursor = Cursors.Default;
+								return;
+							}
 						}
 
 
