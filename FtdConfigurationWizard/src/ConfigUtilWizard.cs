@@ -978,6 +978,8 @@ namespace FtdConfigurationWizard
 								if (FTDConfigErrors.enOK != nErr) 
 								{
 									Run.Enabled = true;
+									m_nErrorStatus = FtdConfigErrorStatus.enRequestToTerminate;
+									GoToSummaryStep();
                                     this.Cursor = Cursors.Default;
 									return;
 								}
