@@ -34,11 +34,12 @@ namespace SolviTo.Configuration.Utility.ClassLib
 		}
 
 		/// <summary>
-		/// Overloaded versio of the constructor that uses default servicename
+		/// Overloaded versio of the constructor that uses default servicename and its own IFTOpenDSObject
 		/// </summary>
 		public FTLoginService()
 		{
 			m_strServiceIdentifier = "$FTDInstallClient"; 
+			m_oIFTOpenDSObject = new FTOpenDSObjectWrapper();
 		}
 
 
